@@ -1,0 +1,7 @@
+namespace SpaceKitty.Engine.UI
+{
+    /// <summary>
+    /// Raised when the pointer or touch leaves the button area.
+    /// </summary>
+    public delegate void ButtonOnOutMouseOrTapping();
+}

@@ -1,0 +1,54 @@
+using System.IO;
+using System.Xml;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Input;
+using SpaceKitty.Engine.Objects;
+using SpaceKitty.Objects.Tile;
+
+namespace SpaceKitty.Objects.ObjectFactories
+{
+	class KeyFactory : IGameObjectFactory
+	{
+		public string Tag
+		{
+			get { return "key"; }
+		}
+
+		/// <summary>
+		/// Reads the first key element. cellX, cellY and rotate are required integers. rotate is
+		/// given in degrees and turned into radians.
+		/// </summary>
+		public GameObject TryParse(ContentManager content, string text)
+		{
+			using (var reader = XmlReader.Create(new StringReader(text)))
+			{
+				if (reader.ReadToFollowing("key"))
+				{
+					reader.MoveToAttribute("cellX");
+					var cellX = int.Parse(reader.Value);
+					reader.MoveToAttribute("cellY");
+					var cellY = int.Parse(reader.Value);
+
+					reader.MoveToAttribute("rotate");
+					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
+
+					var key = new Key(content, cellX, cellY, rotation);
+
+					return key;
+				}
+				return null;
+			}
+		}
+
+		public GameObject EditorObject(ContentManager content, Keys key)
+		{
+			if (key == Keys.D6)
+			{
+				// An editor key object has no cell and no rotation. D6 is the key.
+				return new Key(content, -1, -1, 0);
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System.IO;
+using System.Xml;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Input;
+using SpaceKitty.Engine.Objects;
+using SpaceKitty.Objects.Tile;
+
+namespace SpaceKitty.Objects.ObjectFactories
+{
+	class SpikeFactory : IGameObjectFactory
+	{
+		public string Tag
+		{
+			get { return "spike"; }
+		}
+
+		/// <summary>
+		/// Reads the first spike element. cellX and cellY are required integers. If the element is
+		/// missing, this returns null.
+		/// </summary>
+		public GameObject TryParse(ContentManager content, string text)
+		{
+			using (var reader = XmlReader.Create(new StringReader(text)))
+			{
+				if (reader.ReadToFollowing("spike"))
+				{
+					reader.MoveToAttribute("cellX");
+					var cellX = int.Parse(reader.Value);
+					reader.MoveToAttribute("cellY");
+					var cellY = int.Parse(reader.Value);
+					var spike = new Spike(content, cellX, cellY);
+
+					return spike;
+				}
+				return null;
+			}
+		}
+
+		public GameObject EditorObject(ContentManager content, Keys key)
+		{
+			if (key == Keys.D9)
+			{
+				// The editor key is D9. -1, -1 means the object has no cell yet.
+				return new Spike(content, -1, -1);
+			}
+			return null;
+		}
+	}
+}

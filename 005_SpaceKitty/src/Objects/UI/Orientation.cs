@@ -1,0 +1,11 @@
+namespace SpaceKitty.Objects.UI
+{
+    /// <summary>
+    /// Layout direction for UI elements.
+    /// </summary>
+    public enum Orientation
+    {
+        Horizontal,
+        Vertical
+    }
+}
