@@ -106,3 +106,12 @@ namespace Android.Runtime
         public bool DoNotGenerateAcw { get; set; }
     }
 }
+
+namespace Android.Runtime
+{
+    /// <summary>Android refreshes resource ids of library projects here; the app's ids are final.</summary>
+    public static class ResourceIdManager
+    {
+        public static void UpdateIdValues() { }
+    }
+}
