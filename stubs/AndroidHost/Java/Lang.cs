@@ -37,6 +37,16 @@ namespace Java.Lang
         protected Enum(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
+    public sealed class Boolean : Object
+    {
+        internal Boolean(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public sealed class StringBuffer : Object
+    {
+        internal StringBuffer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
     public class Throwable : System.Exception, IJavaObject
     {
         public Throwable() { }

@@ -10,4 +10,9 @@ namespace Org.Json
 
         protected JSONObject(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
+
+    public class JSONArray : Java.Lang.Object
+    {
+        protected JSONArray(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
 }
