@@ -33,6 +33,58 @@ namespace Org.Onepf.Oms {
 			get { return typeof (OpenIabHelper); }
 		}
 
+		static IntPtr NAME_AMAZON_jfieldId;
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.onepf.oms']/class[@name='OpenIabHelper']/field[@name='NAME_AMAZON']"
+		[Register ("NAME_AMAZON")]
+		public static string NameAmazon {
+			get {
+				if (NAME_AMAZON_jfieldId == IntPtr.Zero)
+					NAME_AMAZON_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NAME_AMAZON", "Ljava/lang/String;");
+				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, NAME_AMAZON_jfieldId);
+				return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		static IntPtr NAME_GOOGLE_jfieldId;
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.onepf.oms']/class[@name='OpenIabHelper']/field[@name='NAME_GOOGLE']"
+		[Register ("NAME_GOOGLE")]
+		public static string NameGoogle {
+			get {
+				if (NAME_GOOGLE_jfieldId == IntPtr.Zero)
+					NAME_GOOGLE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NAME_GOOGLE", "Ljava/lang/String;");
+				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, NAME_GOOGLE_jfieldId);
+				return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		static IntPtr NAME_SAMSUNG_jfieldId;
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.onepf.oms']/class[@name='OpenIabHelper']/field[@name='NAME_SAMSUNG']"
+		[Register ("NAME_SAMSUNG")]
+		public static string NameSamsung {
+			get {
+				if (NAME_SAMSUNG_jfieldId == IntPtr.Zero)
+					NAME_SAMSUNG_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NAME_SAMSUNG", "Ljava/lang/String;");
+				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, NAME_SAMSUNG_jfieldId);
+				return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		static IntPtr NAME_YANDEX_jfieldId;
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.onepf.oms']/class[@name='OpenIabHelper']/field[@name='NAME_YANDEX']"
+		[Register ("NAME_YANDEX")]
+		public static string NameYandex {
+			get {
+				if (NAME_YANDEX_jfieldId == IntPtr.Zero)
+					NAME_YANDEX_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NAME_YANDEX", "Ljava/lang/String;");
+				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, NAME_YANDEX_jfieldId);
+				return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
 		/// <summary>
 		/// The runtime uses this constructor to wrap a Java OpenIabHelper that it did not create
 		/// from managed code, such as one handed over from Java. The transfer value says whether

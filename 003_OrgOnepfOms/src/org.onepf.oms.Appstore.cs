@@ -2,6 +2,35 @@ using System;
 using Android.Runtime;
 
 namespace Org.Onepf.Oms {
+	// Metadata.xml XPath interface reference: path="/api/package[@name='org.onepf.oms']/interface[@name='Appstore']"
+	[Register ("org/onepf/oms/Appstore", "", "Org.Onepf.Oms.BaseAppstoreInvoker")]
+	public interface BaseAppstore : IJavaObject {
+		string AppstoreName { [Register ("getAppstoreName", "()Ljava/lang/String;", "GetGetAppstoreNameHandler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")] get; }
+
+		global::Org.Onepf.Oms.IAppstoreInAppBillingService InAppBillingService { [Register ("getInAppBillingService", "()Lorg/onepf/oms/AppstoreInAppBillingService;", "GetGetInAppBillingServiceHandler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")] get; }
+
+		[Register ("areOutsideLinksAllowed", "()Z", "GetAreOutsideLinksAllowedHandler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")]
+		bool AreOutsideLinksAllowed ();
+
+		[Register ("getPackageVersion", "(Ljava/lang/String;)I", "GetGetPackageVersion_Ljava_lang_String_Handler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")]
+		int GetPackageVersion (string p0);
+
+		[Register ("getProductPageIntent", "(Ljava/lang/String;)Landroid/content/Intent;", "GetGetProductPageIntent_Ljava_lang_String_Handler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")]
+		global::Android.Content.Intent GetProductPageIntent (string p0);
+
+		[Register ("getRateItPageIntent", "(Ljava/lang/String;)Landroid/content/Intent;", "GetGetRateItPageIntent_Ljava_lang_String_Handler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")]
+		global::Android.Content.Intent GetRateItPageIntent (string p0);
+
+		[Register ("getSameDeveloperPageIntent", "(Ljava/lang/String;)Landroid/content/Intent;", "GetGetSameDeveloperPageIntent_Ljava_lang_String_Handler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")]
+		global::Android.Content.Intent GetSameDeveloperPageIntent (string p0);
+
+		[Register ("isBillingAvailable", "(Ljava/lang/String;)Z", "GetIsBillingAvailable_Ljava_lang_String_Handler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")]
+		bool IsBillingAvailable (string p0);
+
+		[Register ("isPackageInstaller", "(Ljava/lang/String;)Z", "GetIsPackageInstaller_Ljava_lang_String_Handler:Org.Onepf.Oms.BaseAppstoreInvoker, OpenIAB.Binding.Android")]
+		bool IsPackageInstaller (string p0);
+	}
+
 	/// <java-name>
 	/// org/onepf/oms/Appstore
 	/// </java-name>
