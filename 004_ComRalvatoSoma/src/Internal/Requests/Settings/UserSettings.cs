@@ -107,4 +107,48 @@ namespace Com.Ralvato.Soma.Internal.Requests.Settings
 		void SetuserProfileEnabled (bool p0);
 
 	}
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.ralvato.soma.internal.requests.settings']/class[@name='UserSettings']"
+	[global::Android.Runtime.Register ("com/ralvato/soma/internal/requests/settings/UserSettings", DoNotGenerateAcw=true)]
+	public class UserSettings : global::Java.Lang.Object
+	{
+		// Metadata.xml XPath class reference: path="/api/package[@name='com.ralvato.soma.internal.requests.settings']/class[@name='UserSettings.Gender']"
+		[global::Android.Runtime.Register ("com/ralvato/soma/internal/requests/settings/UserSettings$Gender", DoNotGenerateAcw=true)]
+		public sealed class Gender : global::Java.Lang.Enum
+		{
+			internal static IntPtr java_class_handle;
+			internal static IntPtr class_ref {
+				get {
+					return JNIEnv.FindClass ("com/ralvato/soma/internal/requests/settings/UserSettings$Gender", ref java_class_handle);
+				}
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return typeof (Gender); }
+			}
+
+			internal Gender (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		}
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ralvato/soma/internal/requests/settings/UserSettings", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (UserSettings); }
+		}
+
+		protected UserSettings (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
 }
