@@ -6,8 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Gms.Ads;
 using SpaceKitty;
-using OpenIAB;
-using Smaato.Android.Ads;
 using System.Xml.Serialization;
 
 namespace SpaceKitty.Android.Ads

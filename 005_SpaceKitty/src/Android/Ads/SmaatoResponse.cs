@@ -33,4 +33,23 @@ namespace SpaceKitty.Android.Ads
         [XmlElement("ownid")]
         public string OwnId { get; set; }
     }
+
+    [XmlTypeAttribute("ads")]
+    public class SmaatoAds
+    {
+        /// <summary>
+        /// Each ad element is kept whole; what it holds depends on the ad's type.
+        /// </summary>
+        [XmlAnyElement("ad")]
+        public XmlElement[] Ads { get; set; }
+    }
+
+    [XmlTypeAttribute("error")]
+    public class SmaatoError
+    {
+        [XmlElement("code")]
+        public string Code { get; set; }
+        [XmlElement("desc")]
+        public string Description { get; set; }
+    }
 }

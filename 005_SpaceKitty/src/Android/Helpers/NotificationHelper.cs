@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
-using com.minerio.spacekitty.Model;
 
 namespace SpaceKitty.Android.Helpers
 {

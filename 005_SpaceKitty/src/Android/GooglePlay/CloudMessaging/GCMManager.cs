@@ -7,8 +7,6 @@ using Android.App;
 using Android.Content;
 using Microsoft.Xna.Framework;
 using Newtonsoft.Json.Linq;
-using SpaceKitty.Core.ApplicationFlow.States;
-using SpaceKitty.Core.Rectangles;
 using SpaceKitty.Managers;
 
 namespace SpaceKitty.Android.GooglePlay.CloudMessaging

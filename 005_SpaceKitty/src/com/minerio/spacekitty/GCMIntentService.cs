@@ -4,8 +4,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Widget;
-using com.minerio.spacekitty.Model;
-using com.minerio.spacekitty.Utils;
 using Microsoft.Xna.Framework;
 using SpaceKitty.Android.GooglePlay.CloudMessaging;
 using SpaceKitty.Android.Helpers;
