@@ -1,5 +1,7 @@
-// Stand-in for Android's launcher: it creates the activity that the app marks MainLauncher
-// and drives its lifecycle.
+// Stand-in for Android's launcher: it creates the activity that the app marks MainLauncher and
+// drives its lifecycle. A game activity runs its game inside OnCreate, where Game.Run blocks until
+// the game exits; OnStart and OnResume come from the game loop (AndroidGameActivity.Game), and
+// OnPause, OnStop and OnDestroy follow here once the game has exited.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -16,7 +18,12 @@ namespace Android.App
                 Console.Error.WriteLine("No activity is marked MainLauncher.");
                 return null;
             }
-            return (Activity)Activator.CreateInstance(type);
+            var activity = (Activity)Activator.CreateInstance(type);
+            activity.OnCreate(null);
+            activity.OnPause();
+            activity.OnStop();
+            activity.OnDestroy();
+            return activity;
         }
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for Android.Widget.RelativeLayout.
 using System;
+using Android.Content;
 using Android.Runtime;
 
 namespace Android.Widget
@@ -8,6 +9,12 @@ namespace Android.Widget
     {
         public RelativeLayout() { }
 
+        public RelativeLayout(Context context) : base(context) { }
+
         protected RelativeLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+        }
     }
 }
