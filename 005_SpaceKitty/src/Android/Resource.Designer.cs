@@ -1200,6 +1200,9 @@ namespace SpaceKitty.Android {
 			// aapt resource value: 0x7f020088
 			public const int common_signin_btn_text_pressed_light = 2130837640;
 			
+			// aapt resource value: 0x7f0200a5
+			public const int ic_launcher = 2130837669;
+			
 			// aapt resource value: 0x7f020089
 			public const int ic_plusone_medium_off_client = 2130837641;
 			
@@ -1615,6 +1618,9 @@ namespace SpaceKitty.Android {
 			// aapt resource value: 0x7f0c000d
 			public const int showTitle = 2131492877;
 			
+			// aapt resource value: 0x7f0c0096
+			public const int skip = 2131493014;
+			
 			// aapt resource value: 0x7f0c0065
 			public const int slots_info_bar = 2131492965;
 			
@@ -1644,6 +1650,9 @@ namespace SpaceKitty.Android {
 			
 			// aapt resource value: 0x7f0c000e
 			public const int useLogo = 2131492878;
+			
+			// aapt resource value: 0x7f0c0097
+			public const int videoView = 2131493015;
 			
 			// aapt resource value: 0x7f0c0050
 			public const int view_background = 2131492944;
@@ -1908,6 +1917,9 @@ namespace SpaceKitty.Android {
 			// aapt resource value: 0x7f03002d
 			public const int support_simple_spinner_dropdown_item = 2130903085;
 			
+			// aapt resource value: 0x7f03002e
+			public const int videoLayout = 2130903086;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1921,11 +1933,17 @@ namespace SpaceKitty.Android {
 			// aapt resource value: 0x7f050000
 			public const int amazon_gc_prototype = 2131034112;
 			
+			// aapt resource value: 0x7f050003
+			public const int credit = 2131034115;
+			
 			// aapt resource value: 0x7f050001
 			public const int FinalVideo = 2131034113;
 			
 			// aapt resource value: 0x7f050002
 			public const int Intro = 2131034114;
+			
+			// aapt resource value: 0x7f050004
+			public const int ralretra = 2131034116;
 			
 			static Raw() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
