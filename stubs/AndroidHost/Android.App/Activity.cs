@@ -63,6 +63,9 @@ namespace Android.App
 
         public void SetContentView(View view) { _views.Clear(); }
 
+        /// <summary>Lays a view over the content; the host draws no views.</summary>
+        public virtual void AddContentView(View view, ViewGroup.LayoutParams @params) { }
+
         public T FindViewById<T>(int id) where T : View
         {
             View view;

@@ -70,7 +70,7 @@ namespace Android.Content
         {
             if (intent.Component != null && typeof(IntentService).IsAssignableFrom(intent.Component))
                 ((IntentService)Activator.CreateInstance(intent.Component)).Start(intent);
-            else
+            else if (!Android.Gms.Gcm.PushService.Start(this, intent))
                 Console.WriteLine("StartService: " + intent + ": no such service here");
         }
 

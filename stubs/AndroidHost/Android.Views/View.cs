@@ -18,6 +18,8 @@ namespace Android.Views
 
         public Context Context { get; private set; }
 
+        public ViewStates Visibility { get; set; }
+
         /// <summary>Null until a layout gives the view its place.</summary>
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
 
@@ -68,6 +70,11 @@ namespace Android.Views
 
         public class LayoutParams : Java.Lang.Object
         {
+            public const int WrapContent = -2;
+
+            public LayoutParams() { }
+
+            public LayoutParams(int width, int height) { }
         }
 
         public class MarginLayoutParams : LayoutParams
@@ -85,6 +92,12 @@ namespace Android.Views
     {
         Down = 0,
         Up = 1,
+    }
+
+    public enum ViewStates
+    {
+        Visible = 0,
+        Gone = 8,
     }
 
     public enum Keycode
