@@ -86,7 +86,7 @@ namespace SpaceKitty.Managers
 		public static Texture2D ShortcutTexture;
 		private static List<IGameObjectFactory> _gameObjectFactories;
 
-		public static void HandleInput(ContentManager content, ScreenManager.InputState input)
+		public static void HandleInput(ContentManager content, Engine.ScreenManager.InputState input)
 		{
 			var mouseInLevel = Camera.ScreenToWorld(input.CurrentMousePosition);
 			var mouseInCell = TileMap.GetCellByPixel(mouseInLevel);

@@ -1,5 +1,3 @@
-using GameHeart;
-using GameHeart.Interfaces;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;

@@ -9,7 +9,6 @@ using SpaceKitty.Android.GooglePlay.PlayServices;
 using SpaceKitty.Android.Managers;
 using SpaceKitty.Engine;
 using SpaceKitty.Engine.Audio;
-using SpaceKitty.Engine.Licensing;
 using SpaceKitty.Entity.Progress;
 using SpaceKitty.Screens;
 using System.Collections.Generic;

@@ -10,7 +10,6 @@ using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.Audio;
 using SpaceKitty.Engine.GameTimer;
 using SpaceKitty.Engine.UI;
-using SpaceKitty.Engine.UI.Base;
 using SpaceKitty.Engine.UI.Button;
 using SpaceKitty.InputHelper;
 using SpaceKitty.Objects.Tile;

@@ -12,7 +12,6 @@ using SpaceKitty.Entity.TutorialScenario;
 using SpaceKitty.Screens.Popup;
 using SpaceKitty.Screens;
 using Microsoft.Xna.Framework.Content;
-using SpaceKitty.Engine.UI.Mobile;
 using SpaceKitty.Engine.UI;
 namespace SpaceKitty.Managers
 {

@@ -7,6 +7,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using SpaceKitty.Analytics;
 using SpaceKitty.Android;
+using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;
 using SpaceKitty.Engine.UI.Button;

@@ -5,6 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using SpaceKitty.Analytics;
+using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;
 using SpaceKitty.Entity.Progress;

@@ -1,19 +1,19 @@
 namespace SpaceKitty.Screens
 {
-    using SpaceKitty.Engine;
-    using SpaceKitty.Engine.ScreenManager;
-    using SpaceKitty.Engine.UI;
-    using SpaceKitty.Entity.Progress;
+    using global::SpaceKitty.Engine;
+    using global::SpaceKitty.Engine.ScreenManager;
+    using global::SpaceKitty.Engine.UI;
+    using global::SpaceKitty.Entity.Progress;
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Input.Touch;
-    using SpaceKitty.Analytics;
-    using SpaceKitty.Engine.Audio;
-    using SpaceKitty.Engine.Graphics;
-    using SpaceKitty.InputHelper;
-    using SpaceKitty.Managers;
-    using SpaceKitty.Objects.UI;
+    using global::SpaceKitty.Analytics;
+    using global::SpaceKitty.Engine.Audio;
+    using global::SpaceKitty.Engine.Graphics;
+    using global::SpaceKitty.InputHelper;
+    using global::SpaceKitty.Managers;
+    using global::SpaceKitty.Objects.UI;
     using System;
     using System.Collections.Generic;
     using System.Linq;

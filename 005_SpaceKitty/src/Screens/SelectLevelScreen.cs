@@ -20,7 +20,6 @@ using System.Threading.Tasks;
 using SpaceKitty.Managers;
 using SpaceKitty.Objects.UI;
 using SpaceKitty.Screens.Popup;
-using SpaceKitty.Screens.Popup.Bonus;
 
 namespace SpaceKitty.Screens
 {
@@ -378,7 +377,7 @@ namespace SpaceKitty.Screens
             {
                 // Stores the chapter name under "chapter" so the chosen chapter is remembered in
                 // device settings.
-                ISharedPreferences prefs = Android.App.Application.Context.GetSharedPreferences("Settings", FileCreationMode.Private);
+                ISharedPreferences prefs = global::Android.App.Application.Context.GetSharedPreferences("Settings", FileCreationMode.Private);
                 
                 var editor = prefs.Edit();
                 editor.Remove("chapter");

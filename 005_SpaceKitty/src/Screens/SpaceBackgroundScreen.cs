@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SpaceKitty.Engine;
 using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.ScreenManager;
+using SpaceKitty.Engine.UI;
 using SpaceKitty.InputHelper;
 using SpaceKitty.Objects;
 using SpaceKitty.Objects.UI;

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using SpaceKitty.Classes;
 using SpaceKitty.Engine;
 using SpaceKitty.Engine.GameTimer;
 using SpaceKitty.Engine.ScreenManager;

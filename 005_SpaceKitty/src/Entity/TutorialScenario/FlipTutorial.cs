@@ -4,11 +4,11 @@ namespace SpaceKitty.Entity.TutorialScenario
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Graphics;
 
-    using SpaceKitty.Engine.GameTimer;
-    using SpaceKitty.Engine.ScreenManager;
-    using SpaceKitty.Engine.UI;
-    using SpaceKitty.Managers;
-    using SpaceKitty.Screens;
+    using global::SpaceKitty.Engine.GameTimer;
+    using global::SpaceKitty.Engine.ScreenManager;
+    using global::SpaceKitty.Engine.UI;
+    using global::SpaceKitty.Managers;
+    using global::SpaceKitty.Screens;
 
     /// <summary>
     /// Shows a hand sliding sideways to teach the flip swipe; finishes once the player's Flipped

@@ -6,12 +6,12 @@ namespace SpaceKitty.Entity.TutorialScenario
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Graphics;
 
-    using SpaceKitty.Engine.GameTimer;
-    using SpaceKitty.Engine.Map;
-    using SpaceKitty.Engine.ScreenManager;
-    using SpaceKitty.Engine.UI;
-    using SpaceKitty.Objects;
-    using SpaceKitty.Screens;
+    using global::SpaceKitty.Engine.GameTimer;
+    using global::SpaceKitty.Engine.Map;
+    using global::SpaceKitty.Engine.ScreenManager;
+    using global::SpaceKitty.Engine.UI;
+    using global::SpaceKitty.Objects;
+    using global::SpaceKitty.Screens;
 
     /// <summary>
     /// Flashes on-screen key images in a loop until the player's centre enters cell (_aimX, _aimY).

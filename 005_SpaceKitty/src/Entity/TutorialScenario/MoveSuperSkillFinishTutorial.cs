@@ -2,10 +2,10 @@ namespace SpaceKitty.Entity.TutorialScenario
 {
     using System.Collections.Generic;
 
-    using SpaceKitty.Engine.Graphics;
-    using SpaceKitty.Engine.Map;
-    using SpaceKitty.Engine.ScreenManager;
-    using SpaceKitty.Engine.UI;
+    using global::SpaceKitty.Engine.Graphics;
+    using global::SpaceKitty.Engine.Map;
+    using global::SpaceKitty.Engine.ScreenManager;
+    using global::SpaceKitty.Engine.UI;
 
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Content;

@@ -6,13 +6,14 @@ namespace SpaceKitty.Entity.TutorialScenario
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Graphics;
 
-    using SpaceKitty.Engine.GameTimer;
-    using SpaceKitty.Engine.Map;
-    using SpaceKitty.Engine.ScreenManager;
-    using SpaceKitty.Engine.UI;
-    using SpaceKitty.Managers;
-    using SpaceKitty.Objects;
-    using SpaceKitty.Screens;
+    using global::SpaceKitty.Engine.GameTimer;
+    using global::SpaceKitty.Engine.Graphics;
+    using global::SpaceKitty.Engine.Map;
+    using global::SpaceKitty.Engine.ScreenManager;
+    using global::SpaceKitty.Engine.UI;
+    using global::SpaceKitty.Managers;
+    using global::SpaceKitty.Objects;
+    using global::SpaceKitty.Screens;
 
     /// <summary>
     /// Animates a tapping hand over the target cell until the player's centre reaches it.

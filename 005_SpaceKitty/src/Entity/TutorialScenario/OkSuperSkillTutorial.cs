@@ -2,10 +2,10 @@ namespace SpaceKitty.Entity.TutorialScenario
 {
     using System.Collections.Generic;
 
-    using SpaceKitty.Engine.ScreenManager;
-    using SpaceKitty.Engine.UI;
-    using SpaceKitty.Engine.UI.Button;
-    using SpaceKitty.Managers;
+    using global::SpaceKitty.Engine.ScreenManager;
+    using global::SpaceKitty.Engine.UI;
+    using global::SpaceKitty.Engine.UI.Button;
+    using global::SpaceKitty.Managers;
 
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Content;

@@ -1,9 +1,9 @@
 namespace SpaceKitty.Entity.TutorialScenario
 {
-    using SpaceKitty.Engine.Map;
-    using SpaceKitty.Engine.ScreenManager;
-    using SpaceKitty.Managers;
-    using SpaceKitty.Screens;
+    using global::SpaceKitty.Engine.Map;
+    using global::SpaceKitty.Engine.ScreenManager;
+    using global::SpaceKitty.Managers;
+    using global::SpaceKitty.Screens;
 
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Content;

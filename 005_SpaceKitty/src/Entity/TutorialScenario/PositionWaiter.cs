@@ -6,21 +6,13 @@ using Microsoft.Xna.Framework.Input;
 using SpaceKitty.Engine.Audio;
 using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.Graphics.CameraActions;
-using SpaceKitty.Engine.Graphics.Effects.ColorEffect;
-using SpaceKitty.Engine.Helper.Extensions;
 using SpaceKitty.Engine.Map;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;
-using SpaceKitty.Engine.UI.Alert;
 using SpaceKitty.Engine.UI.Button;
-using SpaceKitty.GameMode.Level;
 using SpaceKitty.Entity.TutorialScenario;
-using SpaceKitty.Helpers.Extensions;
 using SpaceKitty.Managers;
 using SpaceKitty.Objects;
-using SpaceKitty.Objects.Environment.Boss;
-using SpaceKitty.Screens.ApplicationBar;
-using SpaceKitty.Screens.Elements;
 using Timer = SpaceKitty.Engine.GameTimer.Timer;
 
 namespace SpaceKitty.Entity.TutorialScenario

@@ -11,16 +11,10 @@ using SpaceKitty.Engine.Graphics.CameraActions;
 using SpaceKitty.Engine.Map;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;
-using SpaceKitty.Engine.UI.Alert;
 using SpaceKitty.Engine.UI.Button;
-using SpaceKitty.Engine.Helper.Extensions;
 using SpaceKitty.Entity.TutorialScenario;
-using SpaceKitty.GameMode.Level;
 using SpaceKitty.Managers;
 using SpaceKitty.Objects;
-using SpaceKitty.Objects.Environment.Boss;
-using SpaceKitty.Screens.ApplicationBar;
-using SpaceKitty.Screens.Elements;
 using Timer = SpaceKitty.Engine.GameTimer.Timer;
 
 namespace SpaceKitty.Entity.TutorialScenario

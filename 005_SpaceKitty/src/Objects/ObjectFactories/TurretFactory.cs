@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input;
 using SpaceKitty.Engine;
 using SpaceKitty.Engine.Objects;
-using SpaceKitty.Engine.Tiles;
 using SpaceKitty.Objects.Tile;
 using System.IO;
 using System.Xml;

@@ -5,7 +5,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using SpaceKitty.Engine.Engines;
 
 namespace SpaceKitty.Objects.Tile
 {

@@ -2,16 +2,11 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SpaceKitty.Engine.Graphics;
+using SpaceKitty.Engine.UI;
 using SpaceKitty.Engine.UI.Button;
 
 namespace SpaceKitty.Objects.UI
 {
-    public enum ArrowButtonType
-    {
-        Right,
-        Left
-    }
-
     /// <summary>
     /// Left or right arrow whose Active flag switches between the normal and greyed-out textures.
     /// </summary>

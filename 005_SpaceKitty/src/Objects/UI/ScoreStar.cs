@@ -28,7 +28,7 @@ namespace SpaceKitty.Objects.UI
         private CollectEffect _collectEffect;
         private float _time;
 
-        public AchievementsParticleSystem.ParticleController StarController
+        public Effects.AchievementsParticleSystem.ParticleController StarController
         {
             get; set;
         }

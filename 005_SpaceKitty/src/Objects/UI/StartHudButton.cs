@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
+using SpaceKitty.Engine.UI;
 using SpaceKitty.Engine.UI.Button;
 using SpaceKitty.Managers;
 using SpaceKitty.Screens.Popup;
@@ -21,7 +22,7 @@ namespace SpaceKitty.Objects.UI
 		readonly SimpleButton _package;
         readonly UIImage _superskill;
         readonly UIText _superskillCount;
-        readonly SpaceKitty.Engine.UI.Offset _originalMargin;
+        readonly Engine.UI.Offset _originalMargin;
         Engine.UI.Offset _originalHeartCountMargin;
         Engine.UI.Offset _originalSuperskillCountMargin;
         readonly Engine.UI.Offset _originalHeartMargin;
@@ -71,7 +72,7 @@ namespace SpaceKitty.Objects.UI
             {
                 Align = Engine.UI.Alignment.Right | Engine.UI.Alignment.Top,
                 Size = new Vector2(48, 48),
-                Margin = new SpaceKitty.Engine.UI.Offset(-5,10,0,0)
+                Margin = new Engine.UI.Offset(-5,10,0,0)
             };
 
             _superskillCount = new UIText(content, "DeskNumberFont", ProgressManager.Instance.SuperSkillCountString)
@@ -253,7 +254,7 @@ namespace SpaceKitty.Objects.UI
             
             // Shifts the badge by half the height excess over 80, relative to a 545x80 reference.
             var delta = Size - new Vector2(545, 80);
-            Margin = new SpaceKitty.Engine.UI.Offset(Margin.Left, Margin.Top,Margin.Right,Margin.Bottom - delta.Y/2);
+            Margin = new Engine.UI.Offset(Margin.Left, Margin.Top,Margin.Right,Margin.Bottom - delta.Y/2);
 
 		    int deltaY = 18;
 		    int deltaX;
@@ -384,8 +385,8 @@ namespace SpaceKitty.Objects.UI
 		    _heartCount.Margin = _originalHeartCountMargin;
             _heart.Margin = new Engine.UI.Offset(-45, 0, 0, 0);
             _coinsCount.Margin = _originalCoinsCountMargin;
-            _coin.Margin = new SpaceKitty.Engine.UI.Offset(-5, 10, 0, 0);
-            _package.Margin = new SpaceKitty.Engine.UI.Offset(15, 20, 0, 0);
+            _coin.Margin = new Engine.UI.Offset(-5, 10, 0, 0);
+            _package.Margin = new Engine.UI.Offset(15, 20, 0, 0);
             _superskill.Margin = _originalSuperskillMargin;
             _superskillCount.Margin = _originalSuperskillCountMargin;
             _heart.CountOnOut();

@@ -75,7 +75,7 @@ namespace SpaceKitty.Objects.UI
         static void BuyClick()
         {
             TutorialManager.Instance.NeedShopTutorial = true;
-            ScreenManager.ScreenManager.CurrentInstance.AddScreen(new SuperSkillStoreScreen(), null);
+            Engine.ScreenManager.ScreenManager.CurrentInstance.AddScreen(new SuperSkillStoreScreen(), null);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using SpaceKitty.Engine.Helpers;
 using SpaceKitty.Engine.UI.Button;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;

@@ -11,7 +11,6 @@ using SpaceKitty.Entity.Progress;
 using SpaceKitty.Managers;
 using SpaceKitty.Objects.Effects.AchievementsParticleSystem;
 using SpaceKitty.Objects.UI;
-using SpaceKitty.Screens.Static;
 
 namespace SpaceKitty.Screens.Popup
 {

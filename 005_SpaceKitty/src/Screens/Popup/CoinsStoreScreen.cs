@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using SpaceKitty.Analytics;
 using SpaceKitty.Android.Ads;
-using SpaceKitty.Engine.ContentLoaders;
 using SpaceKitty.Engine.GameTimer;
 using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.ScreenManager;

@@ -20,7 +20,6 @@ using SpaceKitty.Engine.UI.Button;
 using SpaceKitty.Helpers;
 using SpaceKitty.Helpers.Request.DataContract;
 using SpaceKitty.Managers;
-using SpaceKitty.Objects.Background;
 using SpaceKitty.Objects.Effects;
 using SpaceKitty.Engine.GameTimer;
 using Timer = SpaceKitty.Engine.GameTimer.Timer;
@@ -61,7 +60,7 @@ namespace SpaceKitty.Screens.Popup
 		{
 			_isLoading = true;
 			base.LoadContent();
-			var whitePixel = new Texture2D(ScreenManager.ScreenManager.CurrentInstance.GraphicsDevice, 16, 16, false,SurfaceFormat.Color);
+			var whitePixel = new Texture2D(Engine.ScreenManager.ScreenManager.CurrentInstance.GraphicsDevice, 16, 16, false,SurfaceFormat.Color);
 			var whiteData = new Color[16 * 16];
 			for (var i = 0; i < 16 * 16; ++i)
 			{

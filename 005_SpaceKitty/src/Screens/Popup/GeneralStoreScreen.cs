@@ -9,7 +9,6 @@ using SpaceKitty.Engine.GameTimer;
 using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;
-using SpaceKitty.Engine.UI.Base;
 using SpaceKitty.Engine.UI.Button;
 using SpaceKitty.Managers;
 using SpaceKitty.Managers.Ads;
@@ -67,7 +66,7 @@ namespace SpaceKitty.Screens.Popup
             base.LoadContent();
             // A 16x16 texture filled with black at alpha 204 of 255 (80% opacity). It is stretched
             // to 2000x1080 as the dimming layer behind the popup.
-            Texture2D bgTexture = new Texture2D(ScreenManager.ScreenManager.CurrentInstance.GraphicsDevice, 16, 16);
+            Texture2D bgTexture = new Texture2D(Engine.ScreenManager.ScreenManager.CurrentInstance.GraphicsDevice, 16, 16);
             Color[] colors = new Color[16 * 16];
             for (int i = 0; i < 16 * 16; i++)
             {
@@ -95,21 +94,21 @@ namespace SpaceKitty.Screens.Popup
                         // Each store button exits this popup before adding its own store screen,
                         // so the chosen store takes its place rather than stacking on top.
                         ExitScreen();
-                        ScreenManager.ScreenManager.CurrentInstance.AddScreen(new SuperSkillStoreScreen());
+                        Engine.ScreenManager.ScreenManager.CurrentInstance.AddScreen(new SuperSkillStoreScreen());
                     })
                     { Align = Alignment.Center, Margin = new Offset(0f, 20f, 0f, 0f), Size = new Vector2(207, 237), ScaleFactor = 1.2f },
                 new SimpleButton(Content.Load<Texture2D>("Sprites/GeneralStore/CoinsButton"), 
                     () =>
                     {
                         ExitScreen();
-                        ScreenManager.ScreenManager.CurrentInstance.AddScreen(new CoinsStoreScreen());
+                        Engine.ScreenManager.ScreenManager.CurrentInstance.AddScreen(new CoinsStoreScreen());
                     })
                     { Align = Alignment.Center, Margin = new Offset(220f, 20f, 0f, 0f), Size = new Vector2(207, 237), ScaleFactor = 1.2f },
                 new SimpleButton(Content.Load<Texture2D>("Sprites/GeneralStore/HeartButton"), 
                     () =>
                     {
                         ExitScreen();
-                        ScreenManager.ScreenManager.CurrentInstance.AddScreen(new HeartStoreScreen());
+                        Engine.ScreenManager.ScreenManager.CurrentInstance.AddScreen(new HeartStoreScreen());
                     })
                     { Align = Alignment.Center, Margin = new Offset(-220f, 20f, 0f, 0f), Size = new Vector2(207, 237), ScaleFactor = 1.2f },
                 new UIImage(Content.Load<Texture2D>("Sprites/GeneralStore/HUD")){ Align = Alignment.Center, Margin = new Offset(-3f, -256f, 0f, 0f), Size = new Vector2(586, 113) }

@@ -6,14 +6,12 @@ using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;
 using SpaceKitty.Engine.UI.Button;
 using SpaceKitty.Managers;
-using SpaceKitty.Messages;
 using SpaceKitty.Objects.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework.Input.Touch;
 using Color = Microsoft.Xna.Framework.Color;
-using SpaceKitty.Objects.Shop;
 using SpaceKitty.Objects.Effects;
 #endregion
 

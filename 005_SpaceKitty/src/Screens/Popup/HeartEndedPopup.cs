@@ -12,7 +12,6 @@ using SpaceKitty.Managers;
 using SpaceKitty.Objects.Effects;
 using SpaceKitty.Objects.UI;
 using Microsoft.Xna.Framework.Input;
-using SpaceKitty.Managers.Store;
 using Math = System.Math;
 #if NETFX_CORE
 using Windows.System.Profile;

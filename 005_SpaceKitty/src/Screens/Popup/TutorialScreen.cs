@@ -1,18 +1,18 @@
 namespace SpaceKitty.Screens.Popup
 {
-    using SpaceKitty.Engine;
-    using SpaceKitty.Engine.Graphics;
-    using SpaceKitty.Engine.GameTimer;
-    using SpaceKitty.Engine.ScreenManager;
-    using SpaceKitty.Engine.UI;
-    using SpaceKitty.Engine.UI.Button;
-    using SpaceKitty.Entity.TutorialAnimation;
+    using global::SpaceKitty.Engine;
+    using global::SpaceKitty.Engine.Graphics;
+    using global::SpaceKitty.Engine.GameTimer;
+    using global::SpaceKitty.Engine.ScreenManager;
+    using global::SpaceKitty.Engine.UI;
+    using global::SpaceKitty.Engine.UI.Button;
+    using global::SpaceKitty.Entity.TutorialAnimation;
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Input.Touch;
-    using SpaceKitty.Managers;
-    using SpaceKitty.Objects.UI;
+    using global::SpaceKitty.Managers;
+    using global::SpaceKitty.Objects.UI;
     using System;
     using System.Collections.Generic;
 

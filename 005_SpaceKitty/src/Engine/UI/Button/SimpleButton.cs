@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.GameTimer;
 using SpaceKitty.Engine.ScreenManager;
-using SpaceKitty.Engine.UI.Text;
 using SpaceKitty.Engine.UI.Effects;
 using Microsoft.Xna.Framework.Input;
 

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SpaceKitty.Engine.ScreenManager;
-using SpaceKitty.Engine.UI.Text;
 
 namespace SpaceKitty.Engine.UI.Button
 {
