@@ -252,7 +252,7 @@ namespace SpaceKitty.Screens
 		    // replace it with "xMB / yMB".
 		    _loadingText.Text = "1 / 3: 0MB / 0MB";
 
-		    _skipButton = new TextButton(Content.Load<Texture2D>(@"Backgrounds\blank"), "skip", Content, "SettingsScreenFont" + FontSuff, VideoDownloader.Instance.Skip, localizeText: false)
+		    _skipButton = new TextButton(Content.Load<Texture2D>(@"Backgrounds\blank"), "skip", Content, "SettingsScreenFont" + FontSuff, VideoDownloader.Instance.Skip)
             {
                 Opacity = 0.3f,
                 Align = Alignment.Right | Alignment.Bottom,
@@ -341,7 +341,7 @@ namespace SpaceKitty.Screens
 			_uiObjects.Add(_twitter);
 
 			// Coins are added on a worker thread, off the update loop.
-			Task.Run(() => ProgressManager.Instance.AddCoins(35));
+			Task.Run(() => ProgressManager.Instance.AddCoins(35, true, true));
 		}
 
 		private void Play()
@@ -355,7 +355,7 @@ namespace SpaceKitty.Screens
 				LevelScreen levelScreen = new LevelScreen(LevelManager.LevelStruct.FirstOrDefault().Levels.FirstOrDefault());
 			    SelectChapterScreen.CurrentInstance = new SelectChapterScreen();
                 SelectLevelScreen.CurrentInstance = new SelectLevelScreen(LevelManager.LevelStruct.FirstOrDefault());
-                ScreenManager.TryChangeTopScreen(levelScreen,forceClear:true);
+                ScreenManager.TryChangeTopScreen(levelScreen,force:true);
 			    ScreenManager.VideoManager = new VideoManager();
                 // The level's background music starts only after the intro video ends.
                 ScreenManager.VideoManager.OnEnded+= delegate { levelScreen.PlayBackground(); };

@@ -157,7 +157,7 @@ namespace SpaceKitty.Engine.Map
         }
 
         // Gets the tile at a location in cell space, or null if the location is off the grid.
-        public static ITile GetTileAtCell(int tileX, int tileY, int layer)
+        public static ITile GetTileAtCell(int tileX, int tileY, int layer = 0)
         {
             if ((tileX >= 0) && (tileX < MapWidth) && (tileY >= 0) && (tileY < MapHeight))
             {
@@ -194,7 +194,7 @@ namespace SpaceKitty.Engine.Map
             return tileAtCell;
         }
 
-        public static ITile GetTileAtPixel(Vector2 pixelLocation, int layer)
+        public static ITile GetTileAtPixel(Vector2 pixelLocation, int layer = 0)
         {
             return GetTileAtPixel((int)pixelLocation.X, (int)pixelLocation.Y, layer);
         }

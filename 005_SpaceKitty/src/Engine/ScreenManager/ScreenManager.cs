@@ -14,7 +14,6 @@ using Microsoft.Xna.Framework.Media;
 using SpaceKitty.Analytics;
 using SpaceKitty.Engine.Audio;
 using SpaceKitty.Engine.GameTimer;
-using SpaceKitty.Engine.Debug;
 using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.SaveState;
 using SpaceKitty.Managers;
@@ -261,7 +260,7 @@ namespace SpaceKitty.Engine.ScreenManager
 		///  Does nothing unless the current top screen is active and not exiting.
 		///  Otherwise exits this screen, or removes it at once when forced, and adds next screen.
 		///  </summary>
-		public void TryChangeTopScreen(GameScreen screen, PlayerIndex? controllingPlayer, bool force = false)
+		public void TryChangeTopScreen(GameScreen screen, PlayerIndex? controllingPlayer = null, bool force = false)
 		{
 			var top = CurrentTopScreen;
 			// Does nothing unless the top screen is active and not already exiting, so a
@@ -281,7 +280,7 @@ namespace SpaceKitty.Engine.ScreenManager
 			AddScreen(screen, controllingPlayer);
 		}
 
-		public void AddScreen(GameScreen screen, PlayerIndex? controllingPlayer)
+		public void AddScreen(GameScreen screen, PlayerIndex? controllingPlayer = null)
 		{
 			// Only one popup may exist at a time; a second popup is dropped without being loaded.
 			if (screen.IsPopup)

@@ -18,7 +18,7 @@ namespace SpaceKitty.Engine.UI
 
         #region Construcors
 
-        public Offset(float left, float top, float right, float bottom)
+        public Offset(float left, float top, float right = 0, float bottom = 0)
         {
             Left = left;
             Top = top;

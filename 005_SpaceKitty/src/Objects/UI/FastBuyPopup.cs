@@ -37,13 +37,13 @@ namespace SpaceKitty.Objects.UI
 
         private readonly Action _buyAction;
         private readonly int _needCount;
-        public FastBuyPopup(ContentManager content, int needCount, string price, Action buyAction)
+        public FastBuyPopup(ContentManager content, int needCoins, string priceNeedCoins, Action onOkBuy)
 		{
 			Size = new Vector2(529, 103);
             Align= Alignment.Center;
             Margin = new Offset(20, 225, 0, 0);
-		    _buyAction = buyAction;
-		    _needCount = needCount;
+		    _buyAction = onOkBuy;
+		    _needCount = needCoins;
 
             var backing = new UIImage(content.Load<Texture2D>("Sprites/GeneralStore/EmptyHUD"));
 
@@ -70,7 +70,7 @@ namespace SpaceKitty.Objects.UI
             };
             Childrens.Add(star);
 
-            var title1 = new UIText(content, "DeskNumberFont", needCount.ToString())
+            var title1 = new UIText(content, "DeskNumberFont", needCoins.ToString())
             {
                 Align = Alignment.Center,
                 Foreground = Color.White,
@@ -80,7 +80,7 @@ namespace SpaceKitty.Objects.UI
             };
             Childrens.Add(title1);
 
-            var title2 = new UIText(content, "DeskNumberFont", price)
+            var title2 = new UIText(content, "DeskNumberFont", priceNeedCoins)
             {
                 Align = Alignment.Center,
                 Foreground = Color.White,

@@ -9,7 +9,6 @@ using SpaceKitty.Screens;
 using SpaceKitty.Engine;
 using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.GameTimer;
-using SpaceKitty.Engine.InAppPurchase.Mobile;
 using SpaceKitty.Engine.Audio;
 using SpaceKitty.Engine.UI;
 using SpaceKitty.Engine.UI.Button;
@@ -204,7 +203,7 @@ namespace SpaceKitty.Objects.UI
 
         private void BuyLevel()
         {
-            LicenseManager.Instance.BuyMessage(LevelManager.GetChapterNumber(Level));
+            LicenseManager.Instance.BuyMessage(LevelManager.GetChapterNumber(Level), true);
         }
 
         /// <summary>

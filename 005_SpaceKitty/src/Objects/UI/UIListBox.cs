@@ -96,7 +96,7 @@ namespace SpaceKitty.Objects.UI
 		/// Call once after Items is filled; calling again appends a second set of containers rather
 		/// than replacing them.
 		/// </summary>
-		public void InitializeContainers(int focusIndex)
+		public void InitializeContainers(int focusIndex = 0)
 		{
 			for (int i = 0; i < Items.Count; i++)
 			{

@@ -131,7 +131,7 @@ namespace SpaceKitty.Screens.Popup
                         // UnPause must run before RestartLevel so the level restarts in a running
                         // state. The volume flag is ignored here.
                         LevelScreen.CurrentScreen.UnPause(false);
-                        LevelScreen.CurrentScreen.RestartLevel();
+                        LevelScreen.CurrentScreen.RestartLevel(true, true);
                     }))
                 {
                     Align = Alignment.Center,

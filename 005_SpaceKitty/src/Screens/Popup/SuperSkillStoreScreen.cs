@@ -476,7 +476,7 @@ namespace SpaceKitty.Screens.Popup
             // The async void handler returns to ProgressManager at this await. Everything below
             // runs after the price lookup finishes, so the red colour shows at once but the popup
             // appears only after the lookup.
-            var priceNeedCoins = await LicenseManager.Instance.GetPriceInApp("coins" + _needCoins);
+            var priceNeedCoins = await LicenseManager.Instance.GetPriceInApp("coins" + _needCoins, true);
 
             Timer.Instance.AddTimer(TimeSpan.FromSeconds(0.1), () =>
             {
