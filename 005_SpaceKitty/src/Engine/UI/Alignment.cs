@@ -17,6 +17,7 @@ namespace SpaceKitty.Engine.UI
         Right = 0x02,
         Top = 0x04,
         Bottom = 0x08,
+        BotLeft = Left | Bottom,
         /// <summary>
         /// Has its own bit, so it can be combined with Top or Bottom, e.g. HorizontalCenter |
         /// Bottom = 0x18.
