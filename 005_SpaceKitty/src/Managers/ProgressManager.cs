@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Android.App;
+using Android.Content;
 using SpaceKitty.Analytics;
 using SpaceKitty.Android.GooglePlay.PlayServices;
 using SpaceKitty.Android.Managers;
