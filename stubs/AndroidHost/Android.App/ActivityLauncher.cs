@@ -1,8 +1,11 @@
 // Stand-in for Android's launcher: it creates the activity that the app marks MainLauncher and
 // drives its lifecycle. A game activity runs its game inside OnCreate, where Game.Run blocks until
 // the game exits; OnStart and OnResume come from the game loop (AndroidGameActivity.Game), and
-// OnPause, OnStop and OnDestroy follow here once the game has exited.
+// OnPause, OnStop and OnDestroy follow here once the game has exited. Android restores an activity
+// that it killed with its saved state: a run that ended without OnDestroy (the process was killed)
+// makes the next start pass a Bundle.
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 
@@ -18,11 +21,16 @@ namespace Android.App
                 Console.Error.WriteLine("No activity is marked MainLauncher.");
                 return null;
             }
+            var running = Path.Combine(Android.Content.Context.DataDir, "running");
+            var killed = File.Exists(running);
+            Directory.CreateDirectory(Android.Content.Context.DataDir);
+            File.WriteAllText(running, "");
             var activity = (Activity)Activator.CreateInstance(type);
-            activity.OnCreate(null);
+            activity.OnCreate(killed ? new Android.OS.Bundle() : null);
             activity.OnPause();
             activity.OnStop();
             activity.OnDestroy();
+            File.Delete(running);
             return activity;
         }
     }
