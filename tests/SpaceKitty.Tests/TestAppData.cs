@@ -14,6 +14,11 @@ namespace SpaceKitty.Tests
         {
             var folder = Path.Combine(Path.GetTempPath(), "spacekitty-tests-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("ANDROID_APP_DATA", folder);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
+            {
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            };
         }
     }
 }
