@@ -4,6 +4,7 @@ using Android.OS;
 using Android.Views;
 using Microsoft.Xna.Framework;
 using SpaceKitty.Analytics;
+using SpaceKitty.Android.Ads;
 using SpaceKitty.Android.GooglePlay.CloudMessaging;
 using SpaceKitty.Android.GooglePlay.PlayServices;
 using SpaceKitty.Android.InAppPurchase;
@@ -41,12 +42,12 @@ namespace SpaceKitty.Android
             LocalizationManager.Instance.Initialize(SettingsManager.CurrentLanguage).Wait();
 
             _game = new SpaceKitty();
-            _game.Window.ClientSizeChanged += _game.WindowClientSizeChanged;
             Game = _game;
             GameLayout = new View(this);
             SetContentView(GameLayout);
 
             AdsManager.Instance.Initialize();
+            UnityAdManager.Instance.Initialize();
             AnalyticsTracker.Instance.OpenSession();
             InAppPurchasingManager.Instance.Initialize();
             PlayServicesManager.Instance.Initialize();
