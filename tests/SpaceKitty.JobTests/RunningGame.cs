@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using SpaceKitty.Android;
+using SpaceKitty.Engine.ScreenManager;
+using SpaceKitty.Screens;
+using Xunit;
+
+// One game runs for the whole test run, so the tests take turns with it.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SpaceKitty.JobTests
+{
+    /// <summary>
+    /// The game as a player starts it: the launcher creates GamePage, whose OnCreate runs the game,
+    /// here on a thread of its own. Tests act on the game's thread, between frames.
+    /// </summary>
+    public static class RunningGame
+    {
+        private static readonly Lazy<GamePage> Page = new Lazy<GamePage>(Start);
+
+        private static GamePage Start()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "spacekitty-jobs-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ANDROID_APP_DATA", data);
+            // Downloaded videos go to the documents folder, which is the home folder here.
+            Environment.SetEnvironmentVariable("HOME", data);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => { if (Directory.Exists(data)) Directory.Delete(data, true); };
+
+            new Thread(() => ActivityLauncher.Run(typeof(GamePage).Assembly)) { IsBackground = true }.Start();
+            var clock = DateTime.UtcNow;
+            while (GamePage.Instance == null && DateTime.UtcNow - clock < TimeSpan.FromSeconds(60))
+                Thread.Sleep(50);
+            Assert.NotNull(GamePage.Instance);
+            return GamePage.Instance;
+        }
+
+        /// <summary>Runs the function on the game's thread and returns what it returns.</summary>
+        public static T OnGame<T>(Func<T> function)
+        {
+            var result = new TaskCompletionSource<T>();
+            Page.Value.RunOnUiThread(() =>
+            {
+                try { result.SetResult(function()); }
+                catch (Exception e) { result.SetException(e); }
+            });
+            Assert.True(result.Task.Wait(TimeSpan.FromSeconds(30)), "the game stopped running");
+            return result.Task.Result;
+        }
+
+        public static void OnGame(Action action)
+        {
+            OnGame(() => { action(); return true; });
+        }
+
+        /// <summary>Waits, frame by frame, until the condition holds on the game's thread.</summary>
+        public static void WaitUntil(Func<bool> condition, int seconds = 30)
+        {
+            var clock = DateTime.UtcNow;
+            while (!OnGame(condition))
+            {
+                Assert.True(DateTime.UtcNow - clock < TimeSpan.FromSeconds(seconds), "timed out waiting on the game");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The screen on top of the stack.</summary>
+        public static GameScreen Top
+        {
+            get { return OnGame(() => ScreenManager.CurrentInstance.CurrentTopScreen); }
+        }
+
+        /// <summary>Waits for the start menu, as a fresh start shows it after the splash.</summary>
+        public static void AtStartMenu()
+        {
+            WaitUntil(() => ScreenManager.CurrentInstance != null && ScreenManager.CurrentInstance.CurrentTopScreen is StartScreen, 60);
+        }
+    }
+}
