@@ -24,6 +24,10 @@ namespace Android.App
             var running = Path.Combine(Android.Content.Context.DataDir, "running");
             var killed = File.Exists(running);
             Directory.CreateDirectory(Android.Content.Context.DataDir);
+            // As on Android, the app's documents folder (SpecialFolder.MyDocuments) is its files folder.
+            var files = Path.Combine(Android.Content.Context.DataDir, "files");
+            Directory.CreateDirectory(files);
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
             File.WriteAllText(running, "");
             var activity = (Activity)Activator.CreateInstance(type);
             activity.OnCreate(killed ? new Android.OS.Bundle() : null);

@@ -10,12 +10,12 @@ namespace SpaceKitty.Android.Helpers
     {
         private const string DownloadUrl = "http://videos.example/video/";
         private readonly List<string> _downloadList = new List<string> {"Snow" };
-        private readonly WebClient _webClient;
+        private readonly DownloadClient _webClient;
         private string _needDelete;
 
         private VideoDownloader()
         {
-            _webClient = new WebClient();
+            _webClient = new DownloadClient();
             _webClient.DownloadFileCompleted += WebClientOnDownloadFileCompleted;
             _webClient.DownloadProgressChanged += WebClientOnDownloadProgressChanged;
         }
@@ -110,11 +110,13 @@ namespace SpaceKitty.Android.Helpers
 
         /// <summary>
         /// Cancelling makes the completion handler see Cancelled, so the partial file is deleted
-        /// and EndDownload is raised.
+        /// and EndDownload is raised. Cancelling alone does not stop a body already coming in, so
+        /// the response is closed too.
         /// </summary>
         public void Skip()
         {
             _webClient.CancelAsync();
+            if (_webClient.Response != null) _webClient.Response.Close();
         }
 
         /// <summary>
@@ -168,6 +170,19 @@ namespace SpaceKitty.Android.Helpers
             }
             // Completed all download process.
             InvokeEndDownload();
+        }
+
+        /// <summary>
+        /// Keeps the response of the download, so Skip can close it.
+        /// </summary>
+        private class DownloadClient : WebClient
+        {
+            public WebResponse Response;
+
+            protected override WebResponse GetWebResponse(WebRequest request, IAsyncResult result)
+            {
+                return Response = base.GetWebResponse(request, result);
+            }
         }
     }
 }
