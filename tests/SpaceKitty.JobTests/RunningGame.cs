@@ -1,11 +1,16 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using SpaceKitty.Android;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Screens;
+using SpaceKitty.Server;
 using Xunit;
 
 // One game runs for the whole test run, so the tests take turns with it.
@@ -20,6 +25,52 @@ namespace SpaceKitty.JobTests
     public static class RunningGame
     {
         private static readonly Lazy<GamePage> Page = new Lazy<GamePage>(Start);
+
+        /// <summary>Gets a line for each request that the stand-in server answers.</summary>
+        public static readonly StringWriter ServerLog = new StringWriter();
+
+        /// <summary>
+        /// The stand-in server, the game's proxy from its start on: it knows the coupon KITTY1
+        /// (100 coins) and serves the videos shipped with it.
+        /// </summary>
+        private static readonly StubServer Server = StartServer();
+
+        private static readonly ConcurrentQueue<string> Answers = TypeOnConsole();
+
+        private static StubServer StartServer()
+        {
+            var server = new StubServer(new Dictionary<string, int> { { "KITTY1", 100 } }, 0, null, ServerLog);
+            server.Start();
+            HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + server.Port);
+            return server;
+        }
+
+        /// <summary>
+        /// The next question that the game asks on the console (a dialog, keyboard input) reads
+        /// this line; a question with no line queued is cancelled, as at the end of input.
+        /// </summary>
+        public static void Answer(string line)
+        {
+            Answers.Enqueue(line);
+        }
+
+        private static ConcurrentQueue<string> TypeOnConsole()
+        {
+            var keyboard = new Keyboard();
+            Console.SetIn(keyboard);
+            return keyboard.Lines;
+        }
+
+        private class Keyboard : TextReader
+        {
+            public readonly ConcurrentQueue<string> Lines = new ConcurrentQueue<string>();
+
+            public override string ReadLine()
+            {
+                string line;
+                return Lines.TryDequeue(out line) ? line : null;
+            }
+        }
 
         private static GamePage Start()
         {

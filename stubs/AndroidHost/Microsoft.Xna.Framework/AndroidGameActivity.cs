@@ -2,9 +2,11 @@
 // the static Game.Activity. On the desktop Game.Run blocks inside the activity's OnCreate, so the
 // activity joins the game loop once its Game property is set: a game component that, on each
 // update, calls OnStart and OnResume the first time, runs what was queued for the UI thread
-// (RunOnUiThread from other threads, dialog answers, video completion) and turns a press of Escape
-// into the back key (OnBackPressed). Game.Activity is a static extension property declared in the
-// global namespace, so it resolves in every file, with or without a using of this namespace.
+// (RunOnUiThread from other threads, dialog answers, video completion, what is posted to the UI
+// thread's SynchronizationContext) and turns a press of Escape into the back key (OnBackPressed).
+// Game.Activity is a static extension property declared in the global namespace, so it resolves
+// in every file, with or without a using of this namespace.
+using System.Threading;
 using Android.App;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
@@ -39,6 +41,7 @@ namespace Microsoft.Xna.Framework
                 if (!_started)
                 {
                     _started = true;
+                    SynchronizationContext.SetSynchronizationContext(new UiContext(_activity));
                     _activity.OnStart();
                     _activity.OnResume();
                 }
@@ -48,6 +51,21 @@ namespace Microsoft.Xna.Framework
                     _activity.OnBackPressed();
                 _escapeDown = escapeDown;
             }
+        }
+
+        /// <summary>
+        /// The UI thread's context, as on Android: what is posted to it (await continuations,
+        /// WebClient's events) runs on the UI thread, in order, with the other UI actions.
+        /// </summary>
+        private sealed class UiContext : SynchronizationContext
+        {
+            private readonly Activity _activity;
+
+            public UiContext(Activity activity) { _activity = activity; }
+
+            public override void Post(SendOrPostCallback callback, object state) { _activity.Post(() => callback(state)); }
+
+            public override SynchronizationContext CreateCopy() { return this; }
         }
     }
 }

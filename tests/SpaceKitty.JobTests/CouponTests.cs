@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using SpaceKitty.Engine.ScreenManager;
+using SpaceKitty.Managers;
+using SpaceKitty.Screens;
+using SpaceKitty.Screens.Popup;
+using Xunit;
+
+namespace SpaceKitty.JobTests
+{
+    public class CouponTests
+    {
+        /// <summary>Opens the coupon screen over the settings, as the settings' coupon button does.</summary>
+        private static CouponScreen OpenCoupon()
+        {
+            var settings = RunningGame.OnGame(() => new SettingsScreen());
+            RunningGame.WaitUntil(() =>
+            {
+                if (ScreenManager.CurrentInstance.CurrentTopScreen != settings)
+                    ScreenManager.CurrentInstance.TryChangeTopScreen(settings);
+                return settings.ScreenState == ScreenState.Active;
+            });
+            var coupon = RunningGame.OnGame(() => new CouponScreen());
+            RunningGame.OnGame(() => ScreenManager.CurrentInstance.AddScreen(coupon));
+            return coupon;
+        }
+
+        private static void CloseCoupon(CouponScreen coupon)
+        {
+            RunningGame.OnGame(() => coupon.BackButton());
+            RunningGame.WaitUntil(() => ScreenManager.CurrentInstance.CurrentTopScreen is SettingsScreen);
+            RunningGame.OnGame(() => SettingsScreen.CurrentInstance.BackButton());
+            RunningGame.AtStartMenu();
+        }
+
+        [Fact]
+        public void AValidCodeAddsItsCoinsAndAnUnknownOneShowsTheWrongCouponText()
+        {
+            RunningGame.AtStartMenu();
+            var coins = RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount);
+            RunningGame.Answer("KITTY1");
+            var coupon = OpenCoupon();
+            RunningGame.WaitUntil(() => ProgressManager.Instance.CoinsCount == coins + 100);
+            Assert.Contains("coupon KITTY1 from device", RunningGame.ServerLog.ToString());
+            CloseCoupon(coupon);
+
+            RunningGame.Answer("NOSUCH");
+            coupon = OpenCoupon();
+            RunningGame.WaitUntil(() => coupon.RedToWhiteAnimation);
+            Assert.Contains("coupon NOSUCH from device", RunningGame.ServerLog.ToString());
+            Assert.Equal(coins + 100, RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount));
+            CloseCoupon(coupon);
+        }
+
+        /// <summary>The game's proxy with the coupon server down: nothing answers for its host.</summary>
+        private class CouponServerDown : IWebProxy
+        {
+            public readonly IWebProxy Server = HttpClient.DefaultProxy;
+
+            public ICredentials Credentials { get; set; }
+
+            public Uri GetProxy(Uri destination)
+            {
+                return destination.Host == "coupons.example" ? new Uri("http://127.0.0.1:1") : Server.GetProxy(destination);
+            }
+
+            public bool IsBypassed(Uri host)
+            {
+                return false;
+            }
+        }
+
+        [Fact]
+        public void WithTheServerDownTheCouponScreenSaysSoAndAddsNothing()
+        {
+            RunningGame.AtStartMenu();
+            var coins = RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount);
+            var down = new CouponServerDown();
+            var console = Console.Out;
+            var output = new StringWriter();
+            HttpClient.DefaultProxy = down;
+            Console.SetOut(output);
+            try
+            {
+                RunningGame.Answer("KITTY1");
+                var coupon = OpenCoupon();
+                var error = RunningGame.OnGame(() => LocalizationManager.Instance["ConnectionError"]);
+                RunningGame.WaitUntil(() => output.ToString().Contains(error));
+                CloseCoupon(coupon);
+            }
+            finally
+            {
+                Console.SetOut(console);
+                HttpClient.DefaultProxy = down.Server;
+            }
+            Assert.Equal(coins, RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount));
+        }
+    }
+}
