@@ -81,6 +81,7 @@ namespace SpaceKitty.Android
 
         protected override void OnDestroy()
         {
+            AnalyticsTracker.Instance.TrackSession(AnalyticsTimer.Instance.MenuTime, AnalyticsTimer.Instance.GameTime, AnalyticsTimer.Instance.CompletedLevels);
             AnalyticsTracker.Instance.CloseSession();
             AnalyticsTracker.Instance.Upload();
             InAppPurchasingManager.Instance.Dispose();
