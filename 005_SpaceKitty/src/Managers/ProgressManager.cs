@@ -348,7 +348,7 @@ namespace SpaceKitty.Managers
                 else
                 {
                     var now = DateTime.Now;
-                    return now.AddSeconds((Summary.MaxHeartCount - ProcessCurrentHeart()) * HeartRestoreSecond - RemaingNextRestoreHeart().TotalSeconds);
+                    return now.AddSeconds((Summary.MaxHeartCount - ProcessCurrentHeart() - 1) * HeartRestoreSecond + RemaingNextRestoreHeart().TotalSeconds);
 
                 }
             }
@@ -367,14 +367,14 @@ namespace SpaceKitty.Managers
                     Summary.HeartCount = heart - 1;
                     TimeSpan temp = (DateTime.Now - Summary.LastChangeHeart);
                     int second = (int)temp.TotalSeconds;
-                    while (second > 0)
+                    while (second >= HeartRestoreSecond)
                     {
                         second -= HeartRestoreSecond;
                     }
 
-                    // The loop leaves second at zero or below, so this moves LastChangeHeart up to
-                    // one period ahead of now. For example, 1000 s elapsed leaves -260, and
-                    // LastChangeHeart lands 260 s after now.
+                    // The loop leaves the time already spent on the refill in progress, so this
+                    // moves LastChangeHeart to that refill's start and the countdown goes on. For
+                    // example, 1000 s elapsed leaves 160, and LastChangeHeart lands 160 s before now.
                     Summary.LastChangeHeart = DateTime.Now.Subtract(TimeSpan.FromSeconds(second));
                     await SaveSummaryProgressAsync(Summary);
                     PushNotificationManager.UpdateNotificationLanguage();
@@ -661,7 +661,7 @@ namespace SpaceKitty.Managers
                     isChanged = true;
 
                     AnalyticsTracker.Instance.TrackAchievement(iAchievement, LevelScreen.CurrentLevel, AnalyticsTimer.Instance.TotalTime);
-                    AudioManager.PlaySound("Achieve");
+                    Screens.Popup.AchievementPopup.Instance.ShowAchievement(iAchievement);
                 }
             }
             if (isChanged)
