@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Android.App;
+using Android.Content;
 
 namespace SpaceKitty.Managers
 {
@@ -10,6 +12,7 @@ namespace SpaceKitty.Managers
 
         private string EquipedHatStorageKey = "equipedhat";
         private string BoughtStoragePrefix = "hatbought";
+        private static readonly ISharedPreferences Settings = Application.Context.GetSharedPreferences("Settings", FileCreationMode.Private);
 
         static HatManager _instance;
         public List<string> HatNames;
@@ -64,12 +67,12 @@ namespace SpaceKitty.Managers
 
         void LoadBought(string hatName)
         {
-
+            _boughtList[hatName] = Settings.GetBoolean(BoughtStoragePrefix + hatName, false);
         }
 
         void LoadEquip()
         {
-
+            _equipedHat = Settings.GetString(EquipedHatStorageKey, null);
         }
 
 
@@ -100,6 +103,13 @@ namespace SpaceKitty.Managers
 
         public void Equip(string hatName)
         {
+            _equipedHat = hatName;
+            var editor = Settings.Edit();
+            editor.PutString(EquipedHatStorageKey, hatName);
+            editor.Commit();
+
+            if (Changed != null)
+                Changed(this, new EventArgs());
         }
 
         public void BuyHat(string hatName)
@@ -120,6 +130,9 @@ namespace SpaceKitty.Managers
             }
 
             _boughtList[hatName] = true;
+            var editor = Settings.Edit();
+            editor.PutBoolean(BoughtStoragePrefix + hatName, true);
+            editor.Commit();
 
             if (Changed != null)
                 Changed(this, new EventArgs());
