@@ -3,6 +3,9 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Android;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Screens;
@@ -70,6 +73,22 @@ namespace SpaceKitty.JobTests
         public static GameScreen Top
         {
             get { return OnGame(() => ScreenManager.CurrentInstance.CurrentTopScreen); }
+        }
+
+        /// <summary>
+        /// A tap (a press, then a release) at a point of the layout given from its centre, as
+        /// popups place their buttons; the top screen takes it as one frame's input.
+        /// </summary>
+        public static void Click(float x, float y)
+        {
+            OnGame(() =>
+            {
+                var point = (new Vector2(Camera.ViewPortWidth, Camera.ViewPortHeight) / 2 + new Vector2(x, y) * Camera.ResolutionScale).ToPoint();
+                var input = new InputState { CurrentMousePosition = point.ToVector2() };
+                input.LastMouseState = new MouseState(point.X, point.Y, 0, ButtonState.Pressed, ButtonState.Released, ButtonState.Released, ButtonState.Released, ButtonState.Released);
+                input.CurrentMouseState = new MouseState(point.X, point.Y, 0, ButtonState.Released, ButtonState.Released, ButtonState.Released, ButtonState.Released, ButtonState.Released);
+                ScreenManager.CurrentInstance.CurrentTopScreen.HandleInput(input);
+            });
         }
 
         /// <summary>Waits for the start menu, as a fresh start shows it after the splash.</summary>

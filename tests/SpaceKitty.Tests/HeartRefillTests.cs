@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SpaceKitty.Tests
 {
-    public class HeartTests
+    public class HeartRefillTests
     {
         [Fact]
         public void AHeartSpentWhileAnotherRefillsComesBackWhenTheCountdownEnds()

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using SpaceKitty.Engine.ScreenManager;
+using SpaceKitty.Engine.UI;
+using SpaceKitty.Managers;
+using SpaceKitty.Objects.UI;
+using SpaceKitty.Screens;
+using SpaceKitty.Screens.Popup;
+using Xunit;
+
+namespace SpaceKitty.JobTests
+{
+    public class StoreTests
+    {
+        private static (int, int, int) Counts()
+        {
+            return RunningGame.OnGame(() => (ProgressManager.Instance.CoinsCount, ProgressManager.Instance.SuperSkillCount, ProgressManager.Instance.HeartCount));
+        }
+
+        [Fact]
+        public void TheHudOpensTheStoreWhereCoinsBuySuperSkillsAndHearts()
+        {
+            RunningGame.AtStartMenu();
+            RunningGame.OnGame(() =>
+            {
+                var summary = ProgressManager.Instance.Summary;
+                summary.CoinsCount = 1000;
+                summary.SuperSkillCount = 1;
+                summary.MaxHeartCount = summary.HeartCount = 7;
+            });
+
+            RunningGame.Click(464, -254);
+            Assert.IsType<GeneralStoreScreen>(RunningGame.Top);
+            RunningGame.Click(0, 20);
+            Assert.IsType<SuperSkillStoreScreen>(RunningGame.Top);
+            RunningGame.Click(275, -187);
+            Assert.Equal((860, 4, 7), Counts());
+
+            RunningGame.Click(-277, 311);
+            Assert.IsType<GeneralStoreScreen>(RunningGame.Top);
+            RunningGame.Click(-220, 20);
+            Assert.IsType<HeartStoreScreen>(RunningGame.Top);
+            RunningGame.Click(275, -187);
+            Assert.Equal((790, 4, 14), Counts());
+
+            RunningGame.Click(314, 301);
+            RunningGame.AtStartMenu();
+        }
+
+        private static List<IUIObject> Shown()
+        {
+            return RunningGame.OnGame(() => (List<IUIObject>)RunningGame.Top.GetType().GetField("_uiObjects", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ScreenManager.CurrentInstance.CurrentTopScreen));
+        }
+
+        [Fact]
+        public void ShortOfCoinsTheFastBuyAndTheCoinPacksStayUnpaidAsDoNoAdsAndFreeCoins()
+        {
+            RunningGame.AtStartMenu();
+            RunningGame.OnGame(() =>
+            {
+                ProgressManager.Instance.Summary.CoinsCount = 0;
+                Android.Managers.AndroidLicenseManager.Instance.SetInAppPurchased("noadv", false);
+                ScreenManager.CurrentInstance.AddScreen(new GeneralStoreScreen());
+            });
+
+            // Hearts cost more than there is: the fast buy offers the next coin pack.
+            RunningGame.Click(-220, 20);
+            RunningGame.Click(275, -187);
+            RunningGame.WaitUntil(() => Shown().OfType<FastBuyPopup>().Any());
+            RunningGame.Click(210, 239);
+
+            RunningGame.Click(-277, 311);
+            RunningGame.Click(0, 215);
+            RunningGame.Click(220, 20);
+            Assert.IsType<CoinsStoreScreen>(RunningGame.Top);
+            RunningGame.Click(275, -187);
+            RunningGame.Click(275, -80);
+            Assert.Equal(0, RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount));
+            Assert.False(RunningGame.OnGame(() => LicenseManager.Instance.GetInappPurchased("noadv")));
+
+            RunningGame.Click(314, 301);
+            RunningGame.AtStartMenu();
+        }
+    }
+}
