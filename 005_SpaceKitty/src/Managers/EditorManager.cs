@@ -54,6 +54,8 @@ namespace SpaceKitty.Managers
 		{
 			Screen = screen;
 			_gameObjectFactories = GameObjectFactories.GetList();
+			ShortcutTexture = screen.Content.Load<Texture2D>("Sprites/EditorShortcuts");
+			DebugText = new UIText(screen.Content, "FpsFont", "");
 		}
 
 		public static void Draw(SpriteBatch spriteBatch)

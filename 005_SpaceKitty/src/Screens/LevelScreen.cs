@@ -526,8 +526,8 @@ namespace SpaceKitty.Screens
       }
       _useHeart = true;
       // In editor repeat mode, the level is rebuilt from its XML state and started at once, with
-      // no fade delay.
-      if (EditorManager.RepeatLevel)
+      // no fade delay. A level still loading has no XML state yet and reloads from its file.
+      if (EditorManager.RepeatLevel && CurrentLevel.XmlState != null)
       {
         var level = LevelManager.Parse(Content, CurrentLevel.XmlState);
         level.Path = CurrentLevel.Path;
@@ -936,6 +936,7 @@ namespace SpaceKitty.Screens
           }
         }
         WeaponManager.Draw(ScreenManager.SpriteBatch);
+        EditorManager.Draw(ScreenManager.SpriteBatch);
         ScreenManager.SpriteBatch.End();
         ScreenManager.SpriteBatch.Begin(SpriteSortMode.FrontToBack, SpaceKitty.BlendState, SpaceKitty.SamplerState,
                                         null, null, null, Camera.ScreenMatrix());
@@ -946,6 +947,7 @@ namespace SpaceKitty.Screens
                                      new Vector2(0, Camera.ViewPortHeight - EditorManager.ShortcutTexture.Height),
                                      Color.White);      
         }
+        EditorManager.DrawUI(ScreenManager.SpriteBatch);
 
         foreach (var uiStar in StarProgress)
           uiStar.Draw(ScreenManager.SpriteBatch);
@@ -1012,6 +1014,9 @@ namespace SpaceKitty.Screens
         _needPause = false;
         Pause();
       }
+
+      if (EditorManager.IsActive)
+        EditorManager.HandleInput(Content, input);
 
       // A blocked frame skips player input once and then clears the block. Each setting of the
       // flag eats exactly one frame.
