@@ -133,6 +133,7 @@ namespace SpaceKitty.Objects.UI
                 _levelNumLabel.Foreground = Color.FromNonPremultiplied(13, 66, 111, 255);
                 Childrens.Add(_inactiveImage);
                 Childrens.Add(_levelNumLabel);
+                OnClickOrTap += BuyLevel;
             }
             OnOutMouseOrTapping += OnOutMouseOrTappingButtons;
             OnOverMouseOrTapping += OnOverMouseOrTappingButtons;
