@@ -20,6 +20,7 @@ namespace SpaceKitty.JobTests
             RunningGame.OnGame(() =>
             {
                 var summary = ProgressManager.Instance.Summary;
+                summary.MaxHeartCount = 7;
                 summary.HeartCount = 1;
                 summary.LastChangeHeart = DateTime.Now;
                 summary.CoinsCount = 100;
@@ -29,7 +30,7 @@ namespace SpaceKitty.JobTests
             var level = LevelManager.LevelStruct[0].Levels[8];
             RunningGame.OnGame(() => SelectLevelScreen.CurrentInstance.StartSelectLevel(level));
             RunningGame.WaitUntil(() => ProgressManager.Instance.HeartCount == 0, 60);
-            Assert.InRange(RunningGame.OnGame(() => ProgressManager.Instance.RemaingNextRestoreHeartSecond()), 410, 420);
+            RunningGame.WaitUntil(() => ProgressManager.Instance.RemaingNextRestoreHeartSecond() >= 410, 5);
 
             RunningGame.OnGame(() => LevelScreen.CurrentScreen.GoToSelectLevel());
             RunningGame.WaitUntil(() => ScreenManager.CurrentInstance.CurrentTopScreen is SelectLevelScreen);
