@@ -48,9 +48,9 @@ namespace SpaceKitty.JobTests
             RunningGame.AtStartMenu();
         }
 
-        private static List<IUIObject> Shown()
+        private static List<IUIObject> Shown(GameScreen screen)
         {
-            return RunningGame.OnGame(() => (List<IUIObject>)RunningGame.Top.GetType().GetField("_uiObjects", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ScreenManager.CurrentInstance.CurrentTopScreen));
+            return (List<IUIObject>)screen.GetType().GetField("_uiObjects", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
         }
 
         [Fact]
@@ -67,7 +67,7 @@ namespace SpaceKitty.JobTests
             // Hearts cost more than there is: the fast buy offers the next coin pack.
             RunningGame.Click(-220, 20);
             RunningGame.Click(275, -187);
-            RunningGame.WaitUntil(() => Shown().OfType<FastBuyPopup>().Any());
+            RunningGame.WaitUntil(() => Shown(ScreenManager.CurrentInstance.CurrentTopScreen).OfType<FastBuyPopup>().Any());
             RunningGame.Click(210, 239);
 
             RunningGame.Click(-277, 311);
@@ -76,8 +76,14 @@ namespace SpaceKitty.JobTests
             Assert.IsType<CoinsStoreScreen>(RunningGame.Top);
             RunningGame.Click(275, -187);
             RunningGame.Click(275, -80);
+            RunningGame.Click(314, 301);
+
+            // The remove-ads popup stays open while its purchase is unpaid.
+            RunningGame.OnGame(() => ScreenManager.CurrentInstance.AddScreen(new RemoveAdPopup(null)));
+            RunningGame.Click(0, 75);
             Assert.Equal(0, RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount));
             Assert.False(RunningGame.OnGame(() => LicenseManager.Instance.GetInappPurchased("noadv")));
+            Assert.IsType<RemoveAdPopup>(RunningGame.Top);
 
             RunningGame.Click(314, 301);
             RunningGame.AtStartMenu();
