@@ -42,15 +42,17 @@ namespace SpaceKitty.JobTests
             var coins = RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount);
             RunningGame.Answer("KITTY1");
             var coupon = OpenCoupon();
-            RunningGame.WaitUntil(() => ProgressManager.Instance.CoinsCount == coins + 100);
+            // A fast-buy offer left waiting for coins may spend some of them at once on hearts.
+            RunningGame.WaitUntil(() => ProgressManager.Instance.CoinsCount > coins);
             Assert.Contains("coupon KITTY1 from device", RunningGame.ServerLog.ToString());
             CloseCoupon(coupon);
 
+            coins = RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount);
             RunningGame.Answer("NOSUCH");
             coupon = OpenCoupon();
             RunningGame.WaitUntil(() => coupon.RedToWhiteAnimation);
             Assert.Contains("coupon NOSUCH from device", RunningGame.ServerLog.ToString());
-            Assert.Equal(coins + 100, RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount));
+            Assert.Equal(coins, RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount));
             CloseCoupon(coupon);
         }
 

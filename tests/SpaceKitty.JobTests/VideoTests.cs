@@ -19,7 +19,8 @@ namespace SpaceKitty.JobTests
             Assert.StartsWith(Environment.GetEnvironmentVariable("ANDROID_APP_DATA"), video);
             RunningGame.WaitUntil(() => RunningGame.ServerLog.ToString().Contains("video Snow.mp4") && File.Exists(video));
 
-            var levels = RunningGame.OnGame(() => new SelectLevelScreen(LevelManager.LevelStruct[4]));
+            var chapter = RunningGame.OnGame(() => LevelManager.LevelStruct[4]);
+            var levels = RunningGame.OnGame(() => new SelectLevelScreen(chapter));
             RunningGame.WaitUntil(() =>
             {
                 if (ScreenManager.CurrentInstance.CurrentTopScreen == levels)
@@ -53,6 +54,7 @@ namespace SpaceKitty.JobTests
             // The video reports its end: the level goes on.
             RunningGame.WaitUntil(() => !VideoManager.IsVideoPlaying);
             Assert.IsType<LevelScreen>(RunningGame.Top);
+            RunningGame.WaitUntil(() => LevelScreen.CurrentLevel.Path == chapter.Levels[0].Path && LevelScreen.CurrentLevel.Player != null);
             RunningGame.WaitUntil(() =>
             {
                 if (ScreenManager.CurrentInstance.CurrentTopScreen is StartScreen)
