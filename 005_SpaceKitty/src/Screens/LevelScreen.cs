@@ -1000,6 +1000,7 @@ namespace SpaceKitty.Screens
       }
       foreach (var uiElement in HUD)
         uiElement.HandleInput(input);
+      TutorialManager.Instance.HandleInput(input);
 
       if (AchievementListButton != null)
       {
