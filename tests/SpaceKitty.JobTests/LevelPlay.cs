@@ -29,7 +29,8 @@ namespace SpaceKitty.JobTests
             RunningGame.WaitUntil(() =>
             {
                 var top = ScreenManager.CurrentInstance?.CurrentTopScreen;
-                if (top == null || StartScreen.CurrentInstance == null || top.ScreenState != ScreenState.Active || top.IsExiting || Loading(top))
+                // The space background is on top only while the next screen waits for the last to go.
+                if (top == null || top is SpaceBackgroundScreen || StartScreen.CurrentInstance == null || top.ScreenState != ScreenState.Active || top.IsExiting || Loading(top))
                     return false;
                 if (top is StartScreen)
                     return true;

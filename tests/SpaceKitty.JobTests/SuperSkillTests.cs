@@ -47,11 +47,10 @@ namespace SpaceKitty.JobTests
         {
             OpenStore();
             var skills = Skills;
-            var coins = Coins;
-            RunningGame.OnGame(() => ProgressManager.Instance.AddCoins(140, true));
+            RunningGame.OnGame(() => ProgressManager.Instance.Summary.CoinsCount = 140);
             Buy(0);
             Assert.Equal(skills + 3, Skills);
-            Assert.Equal(coins, Coins);
+            Assert.Equal(0, Coins);
 
             RunningGame.OnGame(() => RunningGame.Top.BackButton());
             RunningGame.WaitUntil(LevelPlay.Ready);
@@ -78,6 +77,11 @@ namespace SpaceKitty.JobTests
             Assert.Equal(skills, Skills);
             Assert.Equal(coins, Coins);
             RunningGame.WaitUntil(() => LevelPlay.Controls<FastBuyPopup>(ScreenManager.CurrentInstance.CurrentTopScreen).Length == 1);
+
+            // A tap beside the offer turns it down, so no later coins buy the pack.
+            var offer = RunningGame.OnGame(() => LevelPlay.Controls<FastBuyPopup>(ScreenManager.CurrentInstance.CurrentTopScreen).Single());
+            RunningGame.Click(0, 0);
+            RunningGame.WaitUntil(() => !offer.IsEnabled);
         }
     }
 }
