@@ -12,7 +12,7 @@ namespace SpaceKitty.JobTests
 {
     public class CouponTests
     {
-        /// <summary>Opens the coupon screen over the settings, as the settings' coupon button does.</summary>
+        /// <summary>Opens the settings and taps their coupon button.</summary>
         private static CouponScreen OpenCoupon()
         {
             var settings = RunningGame.OnGame(() => new SettingsScreen());
@@ -22,9 +22,13 @@ namespace SpaceKitty.JobTests
                     ScreenManager.CurrentInstance.TryChangeTopScreen(settings);
                 return settings.ScreenState == ScreenState.Active;
             });
-            var coupon = RunningGame.OnGame(() => new CouponScreen());
-            RunningGame.OnGame(() => ScreenManager.CurrentInstance.AddScreen(coupon));
-            return coupon;
+            RunningGame.WaitUntil(() =>
+            {
+                if (!(ScreenManager.CurrentInstance.CurrentTopScreen is CouponScreen))
+                    RunningGame.Click(0, 200);
+                return ScreenManager.CurrentInstance.CurrentTopScreen is CouponScreen;
+            });
+            return (CouponScreen)RunningGame.Top;
         }
 
         private static void CloseCoupon(CouponScreen coupon)
