@@ -23,7 +23,8 @@ namespace SpaceKitty.Tests
                 video.SetLength(64 << 20);
             // The launcher's documents folder; TryDownload asks the game page for the network.
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", documents);
-            typeof(GamePage).GetProperty("Instance").SetValue(null, new GamePage());
+            var page = typeof(GamePage).GetProperty("Instance");
+            page.SetValue(null, new GamePage());
             var proxy = HttpClient.DefaultProxy;
             long received = 0, total = 0;
             var ended = new ManualResetEventSlim();
@@ -50,6 +51,8 @@ namespace SpaceKitty.Tests
             finally
             {
                 HttpClient.DefaultProxy = proxy;
+                page.SetValue(null, null);
+                Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", null);
                 Directory.Delete(folder, true);
             }
         }
