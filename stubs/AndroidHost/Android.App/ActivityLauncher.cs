@@ -1,13 +1,15 @@
 // Stand-in for Android's launcher: it creates the activity that the app marks MainLauncher and
 // drives its lifecycle. A game activity runs its game inside OnCreate, where Game.Run blocks until
 // the game exits; OnStart and OnResume come from the game loop (AndroidGameActivity.Game), and
-// OnPause, OnStop and OnDestroy follow here once the game has exited. Android restores an activity
+// OnPause, OnStop and OnDestroy follow here once the game has exited, and the process ends when the
+// work the app left running is done. Android restores an activity
 // that it killed with its saved state: a run that ended without OnDestroy (the process was killed)
 // makes the next start pass a Bundle.
 using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 
 namespace Android.App
 {
@@ -27,11 +29,31 @@ namespace Android.App
             File.WriteAllText(running, "");
             var activity = (Activity)Activator.CreateInstance(type);
             activity.OnCreate(killed ? new Android.OS.Bundle() : null);
-            activity.OnPause();
+            // A window without the focus has had its OnPause already.
+            if ((activity as Microsoft.Xna.Framework.AndroidGameActivity)?.Game?.IsActive != false)
+                activity.OnPause();
             activity.OnStop();
             activity.OnDestroy();
+            WaitForThreadPool(TimeSpan.FromSeconds(10));
             File.Delete(running);
             return activity;
+        }
+
+        /// <summary>
+        /// Android's process outlives its activity: the work the app left on the thread pool (its
+        /// saves) runs to its end before the process ends here.
+        /// </summary>
+        private static void WaitForThreadPool(TimeSpan timeout)
+        {
+            int max, maxIo, free, freeIo;
+            ThreadPool.GetMaxThreads(out max, out maxIo);
+            var clock = DateTime.UtcNow;
+            do
+            {
+                Thread.Sleep(20);
+                ThreadPool.GetAvailableThreads(out free, out freeIo);
+            }
+            while ((free < max || ThreadPool.PendingWorkItemCount > 0) && DateTime.UtcNow - clock < timeout);
         }
     }
 

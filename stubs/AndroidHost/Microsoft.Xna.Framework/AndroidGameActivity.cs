@@ -2,9 +2,13 @@
 // the static Game.Activity. On the desktop Game.Run blocks inside the activity's OnCreate, so the
 // activity joins the game loop once its Game property is set: a game component that, on each
 // update, calls OnStart and OnResume the first time, runs what was queued for the UI thread
-// (RunOnUiThread from other threads, dialog answers, video completion) and turns a press of Escape
-// into the back key (OnBackPressed). Game.Activity is a static extension property declared in the
-// global namespace, so it resolves in every file, with or without a using of this namespace.
+// (RunOnUiThread from other threads, dialog answers, video completion). Escape is the back key:
+// its release calls OnBackPressed, as Android's does, and the game never sees it as a key of the
+// keyboard. The game window losing and getting back the focus calls OnPause and OnResume.
+// Game.Activity is a static extension property declared in the global namespace, so it resolves
+// in every file, with or without a using of this namespace.
+using System.Collections.Generic;
+using System.Reflection;
 using Android.App;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
@@ -28,11 +32,22 @@ namespace Microsoft.Xna.Framework
 
         private sealed class ActivityLoop : GameComponent
         {
+            /// <summary>The keys held down, as MonoGame's Keyboard.GetState reads them.</summary>
+            private static readonly List<Keys> HeldKeys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
             private readonly AndroidGameActivity _activity;
             private bool _started;
-            private bool _escapeDown;
 
-            public ActivityLoop(AndroidGameActivity activity) : base(activity.Game) { _activity = activity; }
+            public ActivityLoop(AndroidGameActivity activity) : base(activity.Game)
+            {
+                _activity = activity;
+                // Runs first in each frame, so the back key is gone before the game reads the keys.
+                UpdateOrder = int.MinValue;
+                activity.Game.Window.KeyUp += (sender, e) => { if (e.Key == Keys.Escape) _activity.OnBackPressed(); };
+                // The window losing the focus is the activity leaving the foreground.
+                activity.Game.Deactivated += (sender, e) => _activity.OnPause();
+                activity.Game.Activated += (sender, e) => { if (_started) _activity.OnResume(); };
+            }
 
             public override void Update(GameTime gameTime)
             {
@@ -43,10 +58,7 @@ namespace Microsoft.Xna.Framework
                     _activity.OnResume();
                 }
                 _activity.RunUiActions();
-                var escapeDown = Keyboard.GetState().IsKeyDown(Keys.Escape);
-                if (escapeDown && !_escapeDown)
-                    _activity.OnBackPressed();
-                _escapeDown = escapeDown;
+                HeldKeys.Remove(Keys.Escape);
             }
         }
     }
