@@ -51,8 +51,8 @@ namespace SpaceKitty.Managers
         #region Constructors and Destructors
 
         /// <summary>
-        /// Only the master sound switch is restored here, and only when its key exists; otherwise
-        /// the in-memory default of true stands.
+        /// The sound, effect and music switches are restored here, each only when its key exists;
+        /// otherwise the in-memory default of true stands.
         /// </summary>
         private SettingsManager()
         {
@@ -61,6 +61,10 @@ namespace SpaceKitty.Managers
                 var soundOn = _settings.GetBoolean(SoundSettingsKey, true);
                 SetSoundOnStart(soundOn);
             }
+            if (_settings.Contains(EffectSettingsKey))
+                SetEffectOnStart(_settings.GetBoolean(EffectSettingsKey, true));
+            if (_settings.Contains(MusicSettingsKey))
+                SetMusicOnStart(_settings.GetBoolean(MusicSettingsKey, true));
         }
         #endregion
 
@@ -84,6 +88,7 @@ namespace SpaceKitty.Managers
         private void SetSoundOnStart(bool soundOn)
         {
             if (_soundOn == soundOn) return;
+            _soundOn = soundOn;
             if (!_soundOn)
             {
                 MusicManager.Instance.Mute(false);
