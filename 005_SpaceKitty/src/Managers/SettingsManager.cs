@@ -51,20 +51,21 @@ namespace SpaceKitty.Managers
         #region Constructors and Destructors
 
         /// <summary>
-        /// The sound, effect and music switches are restored here, each only when its key exists;
-        /// otherwise the in-memory default of true stands.
+        /// The effect, music and master sound switches are restored here, each only when its key
+        /// exists; otherwise the in-memory default of true stands. The stored master can lag
+        /// behind, since turning effects or music on brings it back in memory only.
         /// </summary>
         private SettingsManager()
         {
-            if (_settings.Contains(SoundSettingsKey))
-            {
-                var soundOn = _settings.GetBoolean(SoundSettingsKey, true);
-                SetSoundOnStart(soundOn);
-            }
             if (_settings.Contains(EffectSettingsKey))
                 SetEffectOnStart(_settings.GetBoolean(EffectSettingsKey, true));
             if (_settings.Contains(MusicSettingsKey))
                 SetMusicOnStart(_settings.GetBoolean(MusicSettingsKey, true));
+            if (_settings.Contains(SoundSettingsKey))
+            {
+                var soundOn = _settings.GetBoolean(SoundSettingsKey, true) || _effectOn || _musicOn;
+                SetSoundOnStart(soundOn);
+            }
         }
         #endregion
 
