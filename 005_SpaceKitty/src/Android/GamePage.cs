@@ -40,6 +40,7 @@ namespace SpaceKitty.Android
             // then brings back the screen that was open.
             SpaceKitty.IsTerminanted = bundle != null;
             LocalizationManager.Instance.Initialize(SettingsManager.CurrentLanguage).Wait();
+            SettingsManager.UpdateFontSuff();
 
             _game = new SpaceKitty();
             Game = _game;
