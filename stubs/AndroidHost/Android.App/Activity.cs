@@ -1,6 +1,7 @@
 // Stand-in for Android.App.Activity: one screen of the app on the stand-in host. The thread that
-// creates it (the launcher's) is its UI thread; actions posted from other threads wait in a queue
-// until the host's loop runs them (see Microsoft.Xna.Framework/AndroidGameActivity.cs).
+// creates it (the launcher's) is its UI thread; actions posted from other threads, and through its
+// SynchronizationContext, wait in a queue until the host's loop runs them (see
+// Microsoft.Xna.Framework/AndroidGameActivity.cs).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -57,6 +58,23 @@ namespace Android.App
             Action action;
             while (_uiActions.TryDequeue(out action))
                 action();
+        }
+
+        internal bool HasUiActions { get { return !_uiActions.IsEmpty; } }
+
+        /// <summary>
+        /// Android's main thread context: async completions and events that other threads post to
+        /// it run on the UI thread, in the order posted.
+        /// </summary>
+        internal sealed class UiThreadContext : SynchronizationContext
+        {
+            private readonly Activity _activity;
+
+            public UiThreadContext(Activity activity) { _activity = activity; }
+
+            public override void Post(SendOrPostCallback d, object state) { _activity.Post(() => d(state)); }
+
+            public override SynchronizationContext CreateCopy() { return this; }
         }
 
         public void SetContentView(int layoutResID) { _views.Clear(); }

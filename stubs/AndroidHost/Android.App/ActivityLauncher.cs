@@ -28,32 +28,34 @@ namespace Android.App
             Directory.CreateDirectory(Android.Content.Context.DataDir);
             File.WriteAllText(running, "");
             var activity = (Activity)Activator.CreateInstance(type);
+            SynchronizationContext.SetSynchronizationContext(new Activity.UiThreadContext(activity));
             activity.OnCreate(killed ? new Android.OS.Bundle() : null);
             // A window without the focus has had its OnPause already.
             if ((activity as Microsoft.Xna.Framework.AndroidGameActivity)?.Game?.IsActive != false)
                 activity.OnPause();
             activity.OnStop();
             activity.OnDestroy();
-            WaitForThreadPool(TimeSpan.FromSeconds(10));
+            FinishWork(activity, TimeSpan.FromSeconds(10));
             File.Delete(running);
             return activity;
         }
 
         /// <summary>
-        /// Android's process outlives its activity: the work the app left on the thread pool (its
-        /// saves) runs to its end before the process ends here.
+        /// Android's process outlives its activity: the work the app left on the thread pool and
+        /// the UI thread (its saves) runs to its end before the process ends here.
         /// </summary>
-        private static void WaitForThreadPool(TimeSpan timeout)
+        private static void FinishWork(Activity activity, TimeSpan timeout)
         {
             int max, maxIo, free, freeIo;
             ThreadPool.GetMaxThreads(out max, out maxIo);
             var clock = DateTime.UtcNow;
             do
             {
+                activity.RunUiActions();
                 Thread.Sleep(20);
                 ThreadPool.GetAvailableThreads(out free, out freeIo);
             }
-            while ((free < max || ThreadPool.PendingWorkItemCount > 0) && DateTime.UtcNow - clock < timeout);
+            while ((free < max || ThreadPool.PendingWorkItemCount > 0 || activity.HasUiActions) && DateTime.UtcNow - clock < timeout);
         }
     }
 
