@@ -41,8 +41,7 @@ namespace Microsoft.Xna.Framework
             public ActivityLoop(AndroidGameActivity activity) : base(activity.Game)
             {
                 _activity = activity;
-                // Runs first in each frame, so the back key is gone before the game reads the keys.
-                UpdateOrder = int.MinValue;
+                activity.Game.Window.KeyDown += (sender, e) => { if (e.Key == Keys.Escape) HeldKeys.Remove(Keys.Escape); };
                 activity.Game.Window.KeyUp += (sender, e) => { if (e.Key == Keys.Escape) _activity.OnBackPressed(); };
                 // The window losing the focus is the activity leaving the foreground.
                 activity.Game.Deactivated += (sender, e) => _activity.OnPause();
@@ -58,7 +57,6 @@ namespace Microsoft.Xna.Framework
                     _activity.OnResume();
                 }
                 _activity.RunUiActions();
-                HeldKeys.Remove(Keys.Escape);
             }
         }
     }
