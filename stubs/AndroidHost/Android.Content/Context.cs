@@ -84,10 +84,11 @@ namespace Android.Content
             return File.OpenRead(Path.Combine(DataDir, "files", name));
         }
 
+        /// <summary>Android's files take no locks: a file being written can be read or written again.</summary>
         public Stream OpenFileOutput(string name, FileCreationMode mode)
         {
             Directory.CreateDirectory(Path.Combine(DataDir, "files"));
-            return File.Create(Path.Combine(DataDir, "files", name));
+            return new FileStream(Path.Combine(DataDir, "files", name), FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
         }
     }
 
