@@ -72,6 +72,21 @@ namespace SpaceKitty.JobTests
             get { return OnGame(() => ScreenManager.CurrentInstance.CurrentTopScreen); }
         }
 
+        /// <summary>
+        /// The back key as the host hands it to the game (GamePage.OnBackPressed), then the frame in
+        /// which the top screen acts on it.
+        /// </summary>
+        public static void Back()
+        {
+            OnGame(() =>
+            {
+                Page.Value.OnBackPressed();
+                var input = new InputState();
+                input.Update();
+                ScreenManager.CurrentInstance.CurrentTopScreen.HandleInput(input);
+            });
+        }
+
         /// <summary>Waits for the start menu, as a fresh start shows it after the splash.</summary>
         public static void AtStartMenu()
         {

@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using SpaceKitty.Engine.Audio;
+using SpaceKitty.Entity.Progress;
+using SpaceKitty.Managers;
+using SpaceKitty.Screens;
+using Xunit;
+
+namespace SpaceKitty.JobTests
+{
+    public class ProgressTests
+    {
+        [Fact]
+        public void AWonLevelsAliensCoinsAndTheNextLevelAreSavedAndReadBack()
+        {
+            var kept = RunningGame.OnGame(() => ProgressManagerHelper.SerializeSummaryProgress(ProgressManager.Instance.Summary));
+            Levels.Open();
+            try
+            {
+                var level = RunningGame.OnGame(() => LevelScreen.CurrentLevel);
+                var next = RunningGame.OnGame(() => LevelManager.GetNextLevel(level).Path);
+                var coins = RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount);
+                RunningGame.OnGame(() =>
+                {
+                    for (var i = 0; i < 3; i++)
+                        ScoreManager.CollectAlien();
+                    ScoreManager.EndLevel(true);
+                });
+
+                // The file the next run starts from, once the background save has written it.
+                var file = Path.Combine(Environment.GetEnvironmentVariable("ANDROID_APP_DATA"), "files", "progress.xml");
+                RunningGame.WaitUntil(() => File.Exists(file) && File.ReadAllText(file).Contains(next));
+                var saved = RunningGame.OnGame(() => ProgressManager.Instance.GetSummaryProgressAsync().Result);
+                var won = saved.LevelsProgress.Single(p => p.LevelPath == level.Path);
+                Assert.Equal(1, won.FinishCount);
+                Assert.Equal(3, won.AlienCount);
+                Assert.Contains(saved.LevelsProgress, p => p.LevelPath == next);
+                // The first finish rewards 1 + 1 + 2 coins for three aliens.
+                Assert.Equal(coins + 4, saved.CoinsCount);
+            }
+            finally
+            {
+                RunningGame.OnGame(() => ProgressManager.Instance.SaveSummaryProgressAsync(ProgressManagerHelper.DeserializeSummaryProgress(kept)));
+                Levels.Leave();
+            }
+        }
+
+        [Fact]
+        public void TheSoundSwitchesComeBackAsTheLastRunLeftThem()
+        {
+            try
+            {
+                // Muted from the menu, then the music turned back on: the stored master stays off.
+                RunningGame.OnGame(() =>
+                {
+                    SettingsManager.Instance.SoundOn = false;
+                    SettingsManager.Instance.MusicOn = true;
+                });
+                RunningGame.OnGame(NextRun);
+                Assert.True(RunningGame.OnGame(() => SettingsManager.Instance.SoundOn && SettingsManager.Instance.MusicOn));
+                Assert.False(RunningGame.OnGame(() => SettingsManager.Instance.EffectOn || AudioManager.Mute));
+
+                RunningGame.OnGame(() => SettingsManager.Instance.SoundOn = false);
+                RunningGame.OnGame(NextRun);
+                Assert.False(RunningGame.OnGame(() => SettingsManager.Instance.SoundOn || SettingsManager.Instance.MusicOn || SettingsManager.Instance.EffectOn));
+                Assert.True(RunningGame.OnGame(() => AudioManager.Mute));
+            }
+            finally
+            {
+                RunningGame.OnGame(() => SettingsManager.Instance.SoundOn = true);
+            }
+        }
+
+        /// <summary>A new run's settings: the switches at their defaults, then the manager reads the stored ones.</summary>
+        private static void NextRun()
+        {
+            foreach (var name in new[] { "_soundOn", "_effectOn", "_musicOn" })
+                typeof(SettingsManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+            Activator.CreateInstance(typeof(SettingsManager), true);
+        }
+    }
+}
