@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using SpaceKitty.Engine.Audio;
@@ -21,24 +20,24 @@ namespace SpaceKitty.JobTests
             {
                 var level = RunningGame.OnGame(() => LevelScreen.CurrentLevel);
                 var next = RunningGame.OnGame(() => LevelManager.GetNextLevel(level).Path);
-                var coins = RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount);
-                RunningGame.OnGame(() =>
+                var coins = RunningGame.OnGame(() =>
                 {
                     for (var i = 0; i < 3; i++)
                         ScoreManager.CollectAlien();
                     ScoreManager.EndLevel(true);
+                    return ProgressManager.Instance.CoinsCount;
                 });
 
-                // The file the next run starts from, once the background save has written it.
-                var file = Path.Combine(Environment.GetEnvironmentVariable("ANDROID_APP_DATA"), "files", "progress.xml");
-                RunningGame.WaitUntil(() => File.Exists(file) && File.ReadAllText(file).Contains(next));
-                var saved = RunningGame.OnGame(() => ProgressManager.Instance.GetSummaryProgressAsync().Result);
+                // What the next run reads from disk, once the background save has written it.
+                SummaryProgress saved = null;
+                RunningGame.WaitUntil(() => (saved = ProgressManager.Instance.GetSummaryProgressAsync().Result).LevelsProgress.Any(p => p.LevelPath == next));
                 var won = saved.LevelsProgress.Single(p => p.LevelPath == level.Path);
                 Assert.Equal(1, won.FinishCount);
                 Assert.Equal(3, won.AlienCount);
                 Assert.Contains(saved.LevelsProgress, p => p.LevelPath == next);
                 // The first finish rewards 1 + 1 + 2 coins for three aliens.
-                Assert.Equal(coins + 4, saved.CoinsCount);
+                Assert.Equal(4, ScoreManager.LastCoinReward);
+                Assert.Equal(coins, saved.CoinsCount);
             }
             finally
             {
