@@ -187,7 +187,7 @@ namespace SpaceKitty.Screens.Popup
                     Align = Alignment.Center,
                     Margin = new Offset(221, 230, 0, 0),
                     Size = new Vector2(148, 148),
-                    ShortCut = Keys.R
+                    ShortCut = Keys.S
                 },
                 
             };
