@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Microsoft.Xna.Framework.Input;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;
 using SpaceKitty.Engine.UI.Button;
@@ -50,7 +51,15 @@ namespace SpaceKitty.JobTests
 
                 pause = Levels.Pause(level);
                 var played = RunningGame.OnGame(() => LevelScreen.CurrentLevel);
-                Press(Button(pause, Restart));
+                // Its key restarts the level, and only that.
+                RunningGame.OnGame(() =>
+                {
+                    var input = new InputState();
+                    input.Update();
+                    input.CurrentKeyboardStates[0] = new KeyboardState(Keys.R);
+                    pause.HandleInput(input);
+                });
+                Assert.Same(level, RunningGame.Top);
                 RunningGame.WaitUntil(() => LevelScreen.CurrentLevel != played && LevelScreen.CurrentLevel.Player != null);
                 Assert.Equal(played.Path, RunningGame.OnGame(() => LevelScreen.CurrentLevel.Path));
                 Assert.False(level.IsPause);
@@ -66,7 +75,7 @@ namespace SpaceKitty.JobTests
         }
 
         // The popup's buttons in its order: resume, back to the levels, restart and shop.
-        private const int SelectLevel = 1, Restart = 2, Shop = 3;
+        private const int SelectLevel = 1, Shop = 3;
 
         private static List<IUIObject> Buttons(GameScreen screen)
         {
