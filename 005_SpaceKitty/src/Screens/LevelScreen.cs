@@ -1002,6 +1002,7 @@ namespace SpaceKitty.Screens
       }
       foreach (var uiElement in HUD)
         uiElement.HandleInput(input);
+      TutorialManager.Instance.HandleInput(input);
 
       if (AchievementListButton != null)
       {
