@@ -526,9 +526,11 @@ namespace SpaceKitty.Screens
       }
       _useHeart = true;
       // In editor repeat mode, the level is rebuilt from its XML state and started at once, with
-      // no fade delay. A level still loading has no XML state yet and reloads from its file.
-      if (EditorManager.RepeatLevel && CurrentLevel.XmlState != null)
+      // no fade delay. A level still loading has no XML state yet: its load starts it.
+      if (EditorManager.RepeatLevel)
       {
+        if (CurrentLevel.XmlState == null)
+          return;
         var level = LevelManager.Parse(Content, CurrentLevel.XmlState);
         level.Path = CurrentLevel.Path;
         StartLevel(level);
