@@ -127,6 +127,21 @@ namespace SpaceKitty.JobTests
         }
 
         /// <summary>
+        /// The back key as the host hands it to the game (GamePage.OnBackPressed), then the frame in
+        /// which the top screen acts on it.
+        /// </summary>
+        public static void Back()
+        {
+            OnGame(() =>
+            {
+                Page.Value.OnBackPressed();
+                var input = new InputState();
+                input.Update();
+                ScreenManager.CurrentInstance.CurrentTopScreen.HandleInput(input);
+            });
+        }
+
+        /// <summary>
         /// A tap (a press, then a release) at a point of the layout given from its centre, as
         /// popups place their buttons; the top screen takes it as one frame's input.
         /// </summary>

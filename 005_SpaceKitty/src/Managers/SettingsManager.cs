@@ -51,14 +51,19 @@ namespace SpaceKitty.Managers
         #region Constructors and Destructors
 
         /// <summary>
-        /// Only the master sound switch is restored here, and only when its key exists; otherwise
-        /// the in-memory default of true stands.
+        /// The effect, music and master sound switches are restored here, each only when its key
+        /// exists; otherwise the in-memory default of true stands. The stored master can lag
+        /// behind, since turning effects or music on brings it back in memory only.
         /// </summary>
         private SettingsManager()
         {
+            if (_settings.Contains(EffectSettingsKey))
+                SetEffectOnStart(_settings.GetBoolean(EffectSettingsKey, true));
+            if (_settings.Contains(MusicSettingsKey))
+                SetMusicOnStart(_settings.GetBoolean(MusicSettingsKey, true));
             if (_settings.Contains(SoundSettingsKey))
             {
-                var soundOn = _settings.GetBoolean(SoundSettingsKey, true);
+                var soundOn = _settings.GetBoolean(SoundSettingsKey, true) || _effectOn || _musicOn;
                 SetSoundOnStart(soundOn);
             }
         }
@@ -84,6 +89,7 @@ namespace SpaceKitty.Managers
         private void SetSoundOnStart(bool soundOn)
         {
             if (_soundOn == soundOn) return;
+            _soundOn = soundOn;
             if (!_soundOn)
             {
                 MusicManager.Instance.Mute(false);
