@@ -20,14 +20,7 @@ namespace SpaceKitty.JobTests
         [Fact]
         public void DyingOnASpikeEarnsAnAchievementWhosePopupSharesAndTheListShowsItUnlocked()
         {
-            RunningGame.AtStartMenu();
-            RunningGame.OnGame(() => ScreenManager.CurrentInstance.TryChangeTopScreen(new SelectChapterScreen()));
-            RunningGame.WaitUntil(() => ScreenManager.CurrentInstance.CurrentTopScreen is SelectChapterScreen);
-            RunningGame.OnGame(() => SelectChapterScreen.CurrentInstance.StartSelectChapter(LevelManager.LevelStruct[0]));
-            RunningGame.WaitUntil(() => ScreenManager.CurrentInstance.CurrentTopScreen is SelectLevelScreen);
-            var level = LevelManager.LevelStruct[0].Levels[4];
-            RunningGame.OnGame(() => SelectLevelScreen.CurrentInstance.StartSelectLevel(level));
-            RunningGame.WaitUntil(() => LevelScreen.CurrentLevel != null && LevelScreen.CurrentLevel.Path == level.Path && LevelScreen.CurrentLevel.Player != null, 60);
+            LevelPlay.Start(1, 5);
 
             var played = RunningGame.OnGame(() => LevelScreen.CurrentLevel);
             RunningGame.OnGame(() => ProgressManager.Instance.Summary.AchievementCodeUnlock.Remove("firstDeathOnSpike"));

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Engine.UI;
 using SpaceKitty.Managers;
@@ -70,6 +71,17 @@ namespace SpaceKitty.JobTests
             RunningGame.WaitUntil(() => Shown(ScreenManager.CurrentInstance.CurrentTopScreen).OfType<FastBuyPopup>().Any());
             RunningGame.Click(210, 239);
 
+            RunningGame.Click(-277, 311);
+            // Short of coins for super skills too, the offer turned down: the closed heart store makes
+            // no offer of its own, so coins that come later stay.
+            RunningGame.Click(0, 20);
+            RunningGame.Click(275, -187);
+            RunningGame.WaitUntil(() => Shown(ScreenManager.CurrentInstance.CurrentTopScreen).OfType<FastBuyPopup>().Any());
+            Thread.Sleep(500);
+            RunningGame.Click(0, 0);
+            RunningGame.OnGame(() => ProgressManager.Instance.AddCoins(100, true));
+            Assert.Equal(100, RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount));
+            RunningGame.OnGame(() => ProgressManager.Instance.Summary.CoinsCount = 0);
             RunningGame.Click(-277, 311);
             RunningGame.Click(0, 215);
             RunningGame.Click(220, 20);

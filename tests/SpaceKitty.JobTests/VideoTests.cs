@@ -34,21 +34,19 @@ namespace SpaceKitty.JobTests
             var console = Console.Out;
             var output = new StringWriter();
             Console.SetOut(output);
-            var playing = false;
             try
             {
+                // The stand-in video ends at once, so its start is seen in the output.
                 RunningGame.WaitUntil(() =>
                 {
                     levels.HandleInput(enter);
-                    playing = VideoManager.IsVideoPlaying;
-                    return playing || ScreenManager.CurrentInstance.CurrentTopScreen != levels;
+                    return output.ToString().Contains("VideoView: ") || ScreenManager.CurrentInstance.CurrentTopScreen != levels;
                 });
             }
             finally
             {
                 Console.SetOut(console);
             }
-            Assert.True(playing);
             Assert.Contains("VideoView: " + video, output.ToString());
 
             // The video reports its end: the level goes on.

@@ -462,7 +462,10 @@ namespace SpaceKitty.Screens.Popup
 
         public override void UnloadContent()
         {
-
+            // A closed store neither hears the coin events nor lets its fast buy spend coins later.
+            ProgressManager.Instance.NotEnoughCoins -= NotEnoughCoins;
+            HatManager.Instance.Changed -= UpdateView;
+            if (_fastBuyPopup != null) _fastBuyPopup.IsEnabled = false;
             base.UnloadContent();
         }
 

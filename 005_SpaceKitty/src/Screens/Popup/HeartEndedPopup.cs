@@ -338,6 +338,16 @@ namespace SpaceKitty.Screens.Popup
             ProgressManager.Instance.AddHeart(count);
         }
 
+        public override void UnloadContent()
+        {
+            // A closed popup neither hears the coin events nor lets its fast buy spend coins later.
+            ProgressManager.Instance.ChangeHeartCount -= UpdateCount;
+            ProgressManager.Instance.NotEnoughCoins -= NotEnoughCoins;
+            foreach (var item in _uiObjects)
+                if (item is FastBuyPopup) ((FastBuyPopup)item).IsEnabled = false;
+            base.UnloadContent();
+        }
+
         public override void Draw(GameTime gameTime)
         {
             if (_isLoading)

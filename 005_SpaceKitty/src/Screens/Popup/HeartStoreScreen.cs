@@ -329,8 +329,6 @@ namespace SpaceKitty.Screens.Popup
 
             _uiObjects.Add(buyCountButton);
             _uiObjects.Add(_countCoins);
-            // Both handlers stay subscribed to the ProgressManager singleton, since UnloadContent
-            // does not remove them.
             ProgressManager.Instance.ChangeHeartCount += UpdateCount;
             ProgressManager.Instance.NotEnoughCoins += NotEnoughCoins;
 
@@ -514,6 +512,10 @@ namespace SpaceKitty.Screens.Popup
 
         public override void UnloadContent()
         {
+            // A closed store neither hears the coin events nor lets its fast buy spend coins later.
+            ProgressManager.Instance.ChangeHeartCount -= UpdateCount;
+            ProgressManager.Instance.NotEnoughCoins -= NotEnoughCoins;
+            if (_fastBuyPopup != null) _fastBuyPopup.IsEnabled = false;
             base.UnloadContent();
         }
 

@@ -378,8 +378,6 @@ namespace SpaceKitty.Screens.Popup
             };
             _uiObjects.Add(_countCoins);
 
-            // These handlers are added to the ProgressManager singleton and are not removed in
-            // UnloadContent, so a closed instance keeps receiving the events.
             ProgressManager.Instance.ChangeSuperSkillCount += UpdateCount;
             ProgressManager.Instance.NotEnoughCoins += NotEnoughCoins;
             #endregion
@@ -558,6 +556,10 @@ namespace SpaceKitty.Screens.Popup
 
         public override void UnloadContent()
         {
+            // A closed store neither hears the coin events nor lets its fast buy spend coins later.
+            ProgressManager.Instance.ChangeSuperSkillCount -= UpdateCount;
+            ProgressManager.Instance.NotEnoughCoins -= NotEnoughCoins;
+            if (_fastBuyPopup != null) _fastBuyPopup.IsEnabled = false;
             base.UnloadContent();
         }
 
