@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using Microsoft.Xna.Framework;
 using SpaceKitty.Analytics;
 using Xunit;
 
@@ -9,8 +12,10 @@ namespace SpaceKitty.Tests
     public class AnalyticsTests
     {
         [Fact]
-        public void EachEventReachesFlurryAndTheAttributionTracker()
+        public void EachEventReachesFlurryAndTheAttributionTrackerAndSessionsAndNavigationReachTheGameHudServer()
         {
+            // Game-hud reads the device id through the game's activity.
+            Game.Activity = new AndroidGameActivity();
             var output = new StringWriter();
             var console = Console.Out;
             Console.SetOut(output);
@@ -18,7 +23,11 @@ namespace SpaceKitty.Tests
             {
                 AnalyticsTracker.Instance.OpenSession();
                 AnalyticsTracker.Instance.TrackNavigation("Settings");
+                // Game-hud keeps one event's body at a time, so the next waits until this one is sent.
+                Served("gh_name=Menu&", "&Screen=Settings");
                 AnalyticsTracker.Instance.TrackInAppPurchaseChapter(1, true, "7");
+                AnalyticsTracker.Instance.TrackSession(TimeSpan.FromMinutes(2), TimeSpan.FromMinutes(5), 3);
+                Served("gh_name=GameSession&", "&MenuTime=1-3 min.&GameTime=4-5 min.&TotalTime=6-7 min.&CompletedLevels=3");
             }
             finally
             {
@@ -32,6 +41,17 @@ namespace SpaceKitty.Tests
             Assert.Contains("MAT: Menu {Screen=Settings}", lines);
             Assert.Contains("Flurry: InAppChapter {LastLevel=07, BuyChapter=2, UnlockLevels=True}", lines);
             Assert.Contains("MAT: InAppChapter {LastLevel=07, BuyChapter=2, UnlockLevels=True}", lines);
+        }
+
+        /// <summary>Waits for the stand-in server's events path to get an event holding both parts.</summary>
+        private static void Served(string name, string parameters)
+        {
+            var clock = DateTime.UtcNow;
+            while (!TestAppData.ServerLog.ToString().Split(Environment.NewLine).Any(line => line.StartsWith("event: ") && line.Contains(name) && line.Contains(parameters)))
+            {
+                Assert.True(DateTime.UtcNow - clock < TimeSpan.FromSeconds(10), "no " + name + " event reached the server");
+                Thread.Sleep(20);
+            }
         }
     }
 }

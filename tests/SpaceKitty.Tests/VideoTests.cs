@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Http;
 using System.Threading;
 using SpaceKitty.Android;
 using SpaceKitty.Android.Helpers;
@@ -25,7 +24,7 @@ namespace SpaceKitty.Tests
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", documents);
             var page = typeof(GamePage).GetProperty("Instance");
             page.SetValue(null, new GamePage());
-            var proxy = HttpClient.DefaultProxy;
+            var proxy = WebRequest.DefaultWebProxy;
             long received = 0, total = 0;
             var ended = new ManualResetEventSlim();
             try
@@ -33,7 +32,7 @@ namespace SpaceKitty.Tests
                 using (var server = new StubServer(new Dictionary<string, int>(), 0, folder, TextWriter.Null))
                 {
                     server.Start();
-                    HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + server.Port);
+                    WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port);
                     VideoDownloader.Instance.ChangeProgress += (sender, e) =>
                     {
                         received = Math.Max(received, e.BytesReceived);
@@ -50,7 +49,7 @@ namespace SpaceKitty.Tests
             }
             finally
             {
-                HttpClient.DefaultProxy = proxy;
+                WebRequest.DefaultWebProxy = proxy;
                 page.SetValue(null, null);
                 Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", null);
                 Directory.Delete(folder, true);

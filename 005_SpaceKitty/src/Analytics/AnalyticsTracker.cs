@@ -21,7 +21,8 @@ namespace SpaceKitty.Analytics
             _trackers = new List<IAnalyticsTracker>
             {
                 new FlurryAnalyticsTracker(),
-                new MatTracker()
+                new MatTracker(),
+                GameHudTracker.Instance
             };
         }
 
