@@ -14,6 +14,8 @@ namespace SpaceKitty.JobTests
         [Fact]
         public void TheGridShowsCollectedAliensAndOpensTheFirstAndPlayedLevelsOnly()
         {
+            // The level list and the progress are loaded once the start menu shows.
+            RunningGame.AtStartMenu();
             var chapter = RunningGame.OnGame(() => LevelManager.LevelStruct[0]);
             var summary = RunningGame.OnGame(() => ProgressManager.Instance.Summary);
             var kept = summary.LevelsProgress;

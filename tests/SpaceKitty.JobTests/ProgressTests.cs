@@ -14,6 +14,7 @@ namespace SpaceKitty.JobTests
         [Fact]
         public void AWonLevelsAliensCoinsAndTheNextLevelAreSavedAndReadBack()
         {
+            RunningGame.AtStartMenu();
             var kept = RunningGame.OnGame(() => ProgressManagerHelper.SerializeSummaryProgress(ProgressManager.Instance.Summary));
             Levels.Open();
             try

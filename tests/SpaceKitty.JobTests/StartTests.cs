@@ -36,6 +36,7 @@ namespace SpaceKitty.JobTests
         [Fact]
         public void AGameKilledInTheBackgroundComesBackOnTheLevelGridItLeft()
         {
+            RunningGame.AtStartMenu();
             var chapter = RunningGame.OnGame(() => LevelManager.LevelStruct[1]);
             var chapters = Chapters.Open();
             RunningGame.OnGame(() => chapters.StartSelectChapter(chapter));
@@ -54,6 +55,7 @@ namespace SpaceKitty.JobTests
         [Fact]
         public void AGameKilledInALevelComesBackInThatLevel()
         {
+            RunningGame.AtStartMenu();
             var level = RunningGame.OnGame(() => LevelManager.LevelStruct[0].Levels[3]);
             RunningGame.OnGame(() => Settings.Edit().PutString("currentScreen", "PauseScreen").PutString("levelPath", level.Path).Commit());
 

@@ -7,10 +7,15 @@ namespace SpaceKitty.Tests
 {
     public class HeartRefillTests
     {
+        /// <summary>A progress of its own: a save that another test left running sets the shared one's.</summary>
+        private class OwnProgress : ProgressManager
+        {
+        }
+
         [Fact]
         public void AHeartSpentWhileAnotherRefillsComesBackWhenTheCountdownEnds()
         {
-            var progress = ProgressManager.Instance;
+            var progress = new OwnProgress();
             progress.Summary = new SummaryProgress { HeartCount = 6, MaxHeartCount = 7, LastChangeHeart = DateTime.Now.AddSeconds(-100) };
 
             progress.UseHeart();
