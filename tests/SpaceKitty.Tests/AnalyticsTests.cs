@@ -23,11 +23,10 @@ namespace SpaceKitty.Tests
             {
                 AnalyticsTracker.Instance.OpenSession();
                 AnalyticsTracker.Instance.TrackNavigation("Settings");
-                // Game-hud keeps one event's body at a time, so the next waits until this one is sent.
                 Served("gh_name=Menu&", "&Screen=Settings");
                 AnalyticsTracker.Instance.TrackInAppPurchaseChapter(1, true, "7");
                 AnalyticsTracker.Instance.TrackSession(TimeSpan.FromMinutes(2), TimeSpan.FromMinutes(5), 3);
-                Served("gh_name=GameSession&", "&MenuTime=1-3 min.&GameTime=4-5 min.&TotalTime=6-7 min.&CompletedLevels=3");
+                Served("gh_name=GameSession&", "&MenuTime=1-3%20min.&GameTime=4-5%20min.&TotalTime=6-7%20min.&CompletedLevels=3");
             }
             finally
             {

@@ -215,22 +215,23 @@ namespace SpaceKitty.Analytics
             this._data = String.Empty;
             foreach (var item in dict)
             {
-                this._data += String.Format("{0}={1}&", item.Key, item.Value);
+                this._data += String.Format("{0}={1}&", Uri.EscapeDataString(item.Key), Uri.EscapeDataString(item.Value ?? String.Empty));
             }
             // The dictionary always holds the six fixed entries, so the string ends with '&' here
             // and that last character is the one removed.
             this._data = this._data.Remove(this._data.Length - 1, 1);
+            var data = this._data;
 
             try
             {
-                // The request object travels as AsyncState through both callbacks. The body is
-                // written only once the request stream is available.
+                // The request object travels as AsyncState through both callbacks, paired with the
+                // body for the first one. The body is written only once the request stream is available.
                 var request = (HttpWebRequest)WebRequest.Create(APIUrl);
 
                 request.Method = WebRequestMethods.Http.Post;
                 request.ContentType = "application/x-www-form-urlencoded";
 
-                request.BeginGetRequestStream(HttpRequestCallback, request);
+                request.BeginGetRequestStream(HttpRequestCallback, new KeyValuePair<HttpWebRequest, string>(request, data));
             }
             catch (Exception)
             {
@@ -242,10 +243,11 @@ namespace SpaceKitty.Analytics
         {
             try
             {
-                var request = (HttpWebRequest)asynchronousResult.AsyncState;
+                var state = (KeyValuePair<HttpWebRequest, string>)asynchronousResult.AsyncState;
+                var request = state.Key;
 
-                // The body is the form string held in _data, encoded as UTF-8.
-                var byteArray = Encoding.UTF8.GetBytes(_data);
+                // The body is the form string built for this event, encoded as UTF-8.
+                var byteArray = Encoding.UTF8.GetBytes(state.Value);
 
                 using (var postStream = request.EndGetRequestStream(asynchronousResult))
                 {
