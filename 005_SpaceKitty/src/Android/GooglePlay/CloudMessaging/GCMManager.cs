@@ -98,6 +98,7 @@ namespace SpaceKitty.Android.GooglePlay.CloudMessaging
                 if (!String.IsNullOrEmpty(RegistrationId))
                 {
                     var intent = new Intent("com.google.android.c2dm.intent.UNREGISTER");
+                    intent.SetPackage("com.google.android.gsf");
                     intent.PutExtra("app", PendingIntent.GetBroadcast(context, 0, new Intent(), 0));
                     context.StartService(intent);
                 }
