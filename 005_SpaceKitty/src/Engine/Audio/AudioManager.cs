@@ -258,7 +258,7 @@ namespace SpaceKitty.Engine.Audio
                         if (Instance._soundBank[effectName].State != SoundState.Playing)
                         {
                             // Volume is set here because SetVolume skips stopped instances.
-                            Instance._soundBank[effectName].Volume = MathHelper.Clamp(AudioManager._effectVolume, 0f, 1f) * (AudioManager._mute ? 0 : 1) * SoundEffect.MasterVolume * SoundEffect.MasterVolume;
+                            Instance._soundBank[effectName].Volume = MathHelper.Clamp(AudioManager._effectVolume, 0f, 1f) * (AudioManager._mute ? 0 : 1) * (VideoManager.IsVideoPlaying ? 0 : 1) * SoundEffect.MasterVolume * SoundEffect.MasterVolume * (SettingsManager.Instance.EffectOn ? 1 : 0);
                             Instance._soundBank[effectName].Play();
                             return;
                         }
@@ -278,7 +278,7 @@ namespace SpaceKitty.Engine.Audio
             if (Instance._soundBank.ContainsKey(soundName))
             {
                 Instance._soundBank[soundName].IsLooped = isLooped;
-                Instance._soundBank[soundName].Volume = MathHelper.Clamp(AudioManager._effectVolume, 0f, 1f) * (AudioManager._mute ? 0 : 1) * SoundEffect.MasterVolume * SoundEffect.MasterVolume;
+                Instance._soundBank[soundName].Volume = MathHelper.Clamp(AudioManager._effectVolume, 0f, 1f) * (AudioManager._mute ? 0 : 1) * (VideoManager.IsVideoPlaying ? 0 : 1) * SoundEffect.MasterVolume * SoundEffect.MasterVolume * (SettingsManager.Instance.EffectOn ? 1 : 0);
                 Instance._soundBank[soundName].Play();
             }
         }
@@ -296,11 +296,11 @@ namespace SpaceKitty.Engine.Audio
         }
 
         /// <summary>
-        /// Does nothing while muted.
+        /// Stops the named instance, also while muted.
         /// </summary>
         public static void StopSound(string soundName)
         {
-            if (Instance == null || Instance._soundBank == null || Mute)
+            if (Instance == null || Instance._soundBank == null)
             {
                 return;
             }
