@@ -384,7 +384,7 @@ namespace SpaceKitty.Engine.Audio
 
         public void EffectUnMute()
         {
-            AudioManager.EffectVolume = 1;
+            AudioManager.EffectVolume = _effectVolume;
         }
         #endregion
     }
