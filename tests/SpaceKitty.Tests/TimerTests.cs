@@ -29,5 +29,19 @@ namespace SpaceKitty.Tests
             Assert.True(timer.RemoveIntervalTimer("tick"));
             Assert.False(timer.RemoveIntervalTimer("tick"));
         }
+
+        [Fact]
+        public void AOneShotThatRemovesAnEarlierOneLeavesTheOthersToFire()
+        {
+            var timer = Timer.Instance;
+            int shots = 0;
+            timer.AddTimer(TimeSpan.FromMilliseconds(30), () => shots++, "kept");
+            timer.AddTimer(TimeSpan.FromMilliseconds(30), () => shots += 100, "removed");
+            timer.AddTimer(TimeSpan.Zero, () => timer.RemoveTimer("removed"), "remover");
+
+            timer.Update(Step(20));
+            timer.Update(Step(20));
+            Assert.Equal(1, shots);
+        }
     }
 }

@@ -60,6 +60,10 @@ namespace SpaceKitty.Engine.GameTimer
                     TimerAction timerAction = _actions[i];
                     timerAction.FinishAction();
                     _actions.Remove(timerAction);
+                    if (i > _actions.Count)
+                    {
+                        i = _actions.Count;
+                    }
                 }
             }
 
