@@ -48,8 +48,8 @@ namespace SpaceKitty.Engine.Graphics.CameraActions
 				Camera.Position += normal;
 			}
 
-			// Snaps to the target once the gap is shorter than one frame's step.
-			if ((_endPosition - Camera.Position).Length() < _speed * elapsed)
+			// Snaps to the target once the gap is no longer than one frame's step.
+			if ((_endPosition - Camera.Position).Length() <= _speed * elapsed)
 			{
 				Camera.Position = _endPosition;
 				IsFinished = true;
