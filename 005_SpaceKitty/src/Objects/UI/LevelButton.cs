@@ -176,13 +176,13 @@ namespace SpaceKitty.Objects.UI
                 if (_idleImage != null)
                     _idleEffect = new DeltaStretchingEffect(_idleImage, _idleImage.Size);
                 _activeEffect = new DeltaStretchingEffect(_activeImage, _activeImage.Size);
-                _levelNumLabel.Scale = _levelNumLabel.Scale*1.2f;
+                _levelNumLabel.Scale = new Vector2(1.2f);
             }
         }
 
         /// <summary>
-        /// On release, sizes snap back to OriginalSize rather than dividing, so repeated presses
-        /// cannot drift; only the label scale is divided back by 1.2.
+        /// On release, sizes and the label scale snap back to their originals rather than dividing,
+        /// so repeated presses cannot drift.
         /// </summary>
         private void OnOutMouseOrTappingButtons()
         {
@@ -198,7 +198,7 @@ namespace SpaceKitty.Objects.UI
                 if (_idleImage != null)
                     _idleEffect = new DeltaStretchingEffect(_idleImage, new Vector2(110, 132));
                 _activeEffect = new DeltaStretchingEffect(_activeImage, new Vector2(110, 132));
-                _levelNumLabel.Scale = _levelNumLabel.Scale / 1.2f;
+                _levelNumLabel.Scale = Vector2.One;
             }
         }
 

@@ -32,10 +32,11 @@ namespace SpaceKitty.Engine.UI.Button
 
             // Add text control as a child.
             Childrens.Add(TextControl);
-            // Hover multiplies the label scale and leaving divides it, so the two events must pair
-            // up or the scale drifts.
-            OnOverMouseOrTapping += () => TextControl.Scale = TextControl.Scale * ScaleFactor;
-            OnOutMouseOrTapping += () => TextControl.Scale = TextControl.Scale / ScaleFactor;
+            // Hover multiplies the label scale and leaving divides it; each is applied only once
+            // per hover so the scale does not drift.
+            var labelScaled = false;
+            OnOverMouseOrTapping += () => { if (labelScaled) return; labelScaled = true; TextControl.Scale = TextControl.Scale * ScaleFactor; };
+            OnOutMouseOrTapping += () => { if (!labelScaled) return; labelScaled = false; TextControl.Scale = TextControl.Scale / ScaleFactor; };
         }
 
         /// <summary>
