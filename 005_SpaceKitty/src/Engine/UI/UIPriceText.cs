@@ -126,6 +126,7 @@ namespace SpaceKitty.Engine.UI
             // The position is scaled here so the layout works in virtual units independent of
             // screen resolution.
             position *= Camera.ResolutionScale;
+            origin /= Scale;
 
             spriteBatch.DrawString(Font, Text, position, Foreground * Opacity, Angel, origin, Camera.ResolutionScale*Scale,
                 SpriteEffects.None, 0);

@@ -124,6 +124,7 @@ namespace SpaceKitty.Engine.UI
                 origin.Y -= Size.Y / 2 - size.Y / 2;
 
             position *= Camera.ResolutionScale;
+            origin /= Scale;
             // Delay till the second update so all objects are properly arranged.
             if (_firstUpdate)
             {
