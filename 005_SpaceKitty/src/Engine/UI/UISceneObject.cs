@@ -195,7 +195,7 @@ namespace SpaceKitty.Engine.UI
                         Animations[CurrentAnimation].FrameRectangle,
                         Color.FromNonPremultiplied(255, 255, 255, (int)(255 * Opacity)),
                         Angel,
-                        new Vector2(Animations[CurrentAnimation].Texture.Width / 2f, Animations[CurrentAnimation].Texture.Height / 2f),
+                        new Vector2(Animations[CurrentAnimation].FrameRectangle.Width / 2f, Animations[CurrentAnimation].FrameRectangle.Height / 2f),
                         effects,
                         DrawDepth);
             }
