@@ -19,6 +19,7 @@ namespace SpaceKitty.Engine.UI
         public bool Flipped;
         public Dictionary<string, AnimationStrip> Animations = new Dictionary<string, AnimationStrip>();
         private bool _firstUpdate = true;
+        private bool _finishedHandled = false;
         public bool Enabled { get {return _enabled;} set {_enabled = value;} }
         protected Rectangle InputRectangle;
         protected string CurrentAnimation;
@@ -47,11 +48,15 @@ namespace SpaceKitty.Engine.UI
                 {
                 if (Animations[CurrentAnimation].FinishedPlaying == true)
                     {
-                    if (Animations[CurrentAnimation].FinishedAction != null)
+                    if (_finishedHandled == false)
                         {
-                        Animations[CurrentAnimation].FinishedAction();
+                        _finishedHandled = true;
+                        if (Animations[CurrentAnimation].FinishedAction != null)
+                            {
+                            Animations[CurrentAnimation].FinishedAction();
+                            }
+                        PlayAnimation(Animations[CurrentAnimation].NextAnimation);
                         }
-                    PlayAnimation(Animations[CurrentAnimation].NextAnimation);
                     }
                 else
                     {
@@ -73,6 +78,7 @@ namespace SpaceKitty.Engine.UI
             if (string.IsNullOrEmpty(name) == false && Animations.ContainsKey(name) == true)
                 {
                 CurrentAnimation = name;
+                _finishedHandled = false;
                 Animations[name].Play();
                 // For example, a 64x32 frame gives Origin (33, 17).
                 Origin = new Vector2((Animations[name].FrameWidth / 2F) + 1, (Animations[name].FrameHeight / 2F) + 1);
