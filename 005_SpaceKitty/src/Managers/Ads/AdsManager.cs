@@ -23,12 +23,12 @@ namespace SpaceKitty.Managers.Ads
 
         public void Initialize()
         {
-            _adsManager.Initialize();
+            _adsManager?.Initialize();
         }
 
         public void ShowBanner()
         {
-            _adsManager.ShowBanner();
+            _adsManager?.ShowBanner();
         }
 
         public async Task HideBanner(bool free = false)
@@ -40,12 +40,12 @@ namespace SpaceKitty.Managers.Ads
 
         public void ShowFullScreenAd()
         {
-            _adsManager.ShowFullScreenAd();
+            _adsManager?.ShowFullScreenAd();
         }
 
         public void TryShowFullScreenAdAfterStart()
         {
-            _adsManager.TryShowFullScreenAdAfterStart();
+            _adsManager?.TryShowFullScreenAdAfterStart();
         }
     }
 }
