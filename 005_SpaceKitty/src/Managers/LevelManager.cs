@@ -124,8 +124,10 @@ namespace SpaceKitty.Managers
                 var objectParses = GetObjectParses();
                 using (var reader = XmlReader.Create(new StringReader(xmlText)))
                 {
-                    while (reader.Read())
+                    var advanced = false;
+                    while (advanced || reader.Read())
                     {
+                        advanced = false;
                         if (!reader.IsStartElement() || reader.NodeType == XmlNodeType.XmlDeclaration) continue;
                         if (reader.Name == "level")
                         {
@@ -154,6 +156,7 @@ namespace SpaceKitty.Managers
                             // ReadOuterXml consumes the whole element, including nested elements,
                             // and hands it to the factory.
                             var xml = reader.ReadOuterXml();
+                            advanced = true;
 
                             var go = factory.TryParse(content, xml);
                             if (go != null)
