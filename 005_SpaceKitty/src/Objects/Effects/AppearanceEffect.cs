@@ -93,7 +93,7 @@ namespace SpaceKitty.Objects.Effects
         {
           _sprites.RemoveAt(i);
         }
-        else if (Math.Abs(_sprites[i].Angel - _linkObject.Angle) > float.Epsilon)
+        else if (Math.Abs(_sprites[i].Angel - _lastAngel) > float.Epsilon)
         {
           _sprites.RemoveAt(i);
         }
