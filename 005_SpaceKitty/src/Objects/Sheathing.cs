@@ -33,18 +33,21 @@ namespace SpaceKitty.Objects
 
         public int Type = 1;
 
+        private ContentManager _content;
+
 
         public Sheathing(ContentManager content, int x, int y, float angel, int type = 1)
         {
             // Types with remainder 2 mod 3 (2, 5, 8...) are moved down to the previous type.
             if (type%3==2) type--;
             Type = type;
+            _content = content;
             Angle = angel;
             // World positions carry a +1000 offset, which SerializeState subtracts again.
             WorldLocation = new Vector2(x + 1000, y + 1000);
             LayerIndex = 0;
             EditorLayerIndex = 2;
-            // Only the texture for the starting type is loaded and registered.
+            // Only the texture for the starting type is loaded here; ChangeType loads the others.
             var texture = content.Load<Texture2D>(@"Sprites\LevelObjects\Sheathing\Type" + type + SpaceKitty.BackgroundResourceSuff);
             Animations.Add("Type" + type, new AnimationStrip(texture, texture.Width, texture.Height, "Type" + type));
             PlayAnimation("Type" + Type);
@@ -64,6 +67,7 @@ namespace SpaceKitty.Objects
             // Cycles Type through 1..19: 19 wraps to 1.
             Type %= 19;
             Type++;
+            EnsureAnimation(Type);
             PlayAnimation("Type" + Type);
             // The quality scale is not applied here, unlike in the Scale setter and the other
             // overload.
@@ -76,12 +80,20 @@ namespace SpaceKitty.Objects
             Type = typeIndex;
             // Gives a value in 0..18, so 19 becomes 0.
             Type %= 19;
+            EnsureAnimation(Type);
             PlayAnimation("Type" + Type);
             FrameHeight = (int)(Animations[CurrentAnimation].FrameHeight * _scale * GetQualityScale(Type));
             FrameWidth = (int)(Animations[CurrentAnimation].FrameWidth * _scale * GetQualityScale(Type));
             CollisionRectangle = new Rectangle(0, 0, FrameWidth, FrameHeight);
         }
         
+
+        private void EnsureAnimation(int type)
+        {
+            if (Animations.ContainsKey("Type" + type)) return;
+            var texture = _content.Load<Texture2D>(@"Sprites\LevelObjects\Sheathing\Type" + type + SpaceKitty.BackgroundResourceSuff);
+            Animations.Add("Type" + type, new AnimationStrip(texture, texture.Width, texture.Height, "Type" + type));
+        }
 
         public override string SerializeState()
         {
