@@ -790,7 +790,13 @@ namespace SpaceKitty.Screens
 
     private static void StartReview()
     {
-      Game.Activity.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("market://details?id=" + Game.Activity.PackageName)));
+      try
+      {
+        Game.Activity.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("market://details?id=" + Game.Activity.PackageName)));
+      }
+      catch (ActivityNotFoundException)
+      {
+      }
     }
 
     public void PlayBackground()

@@ -76,6 +76,10 @@ namespace Android.Content
         }
     }
 
+    public class ActivityNotFoundException : Java.Lang.Exception
+    {
+    }
+
     [Flags]
     public enum ActivityFlags
     {

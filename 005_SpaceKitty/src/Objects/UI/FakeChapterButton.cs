@@ -304,8 +304,14 @@ namespace SpaceKitty.Objects.UI
         {
             // Opens the market: URI for this package, so the player lands on the store page to
             // leave a review.
-            Game.Activity.StartActivity(new Intent(Intent.ActionView,
-                global::Android.Net.Uri.Parse("market://details?id=" + Game.Activity.PackageName)));
+            try
+            {
+                Game.Activity.StartActivity(new Intent(Intent.ActionView,
+                    global::Android.Net.Uri.Parse("market://details?id=" + Game.Activity.PackageName)));
+            }
+            catch (ActivityNotFoundException)
+            {
+            }
         }
 
         public bool NeedAnimation { get; set; }
