@@ -110,15 +110,16 @@ namespace SpaceKitty.Objects.UI
                     // handler can reference it before any tap happens.
                     var screen = new LevelScreen(Level);
 
-                    // This replaces the shared VideoManager on ScreenManager, so the last tile
-                    // built with a video owns it.
-                    ScreenManager.VideoManager = new VideoManager();
-                    ScreenManager.VideoManager.OnEnded+= (sender, e) =>
+                    // Each tile keeps its own VideoManager and installs it as the shared one on
+                    // ScreenManager when tapped.
+                    var videoManager = new VideoManager();
+                    videoManager.OnEnded+= (sender, e) =>
                     { 
                         screen.PlayBackground();
                     };
                     OnClickOrTap += () =>
                     {
+                        ScreenManager.VideoManager = videoManager;
                         ScreenManager.CurrentInstance.TryChangeTopScreen(screen);
                         ScreenManager.VideoManager.PlayStartVideo(playVideo);
                     };
