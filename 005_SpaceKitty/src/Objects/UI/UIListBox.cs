@@ -153,7 +153,7 @@ namespace SpaceKitty.Objects.UI
 					? MathHelper.Clamp(value, 0,
 						(Items.Count * (ItemHeight + ItemOffset)) - Size.Y + ContentOffset.Top)
 					: MathHelper.Clamp(value, 0,
-						(Items.Count * (ItemWidth + ItemOffset)) - Size.X - ContentOffset.Left);
+						(Items.Count * (ItemWidth + ItemOffset)) - Size.X + ContentOffset.Left);
 				// Without smooth scrolling the position jumps at once; with it only the target
 				// moves and Update walks toward it.
 				if (IsSmoothScroll == false)
