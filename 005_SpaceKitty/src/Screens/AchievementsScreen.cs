@@ -31,7 +31,7 @@ namespace SpaceKitty.Screens
         /// </summary>
         private readonly RasterizerState _rasterizerState = new RasterizerState { ScissorTestEnable = true };
         private Texture2D _iconsTexture;
-        private bool _isLoading;
+        private volatile bool _isLoading;
         private Rectangle _achievementsRect;
         #endregion
 
@@ -105,12 +105,18 @@ namespace SpaceKitty.Screens
                 }
 
                 _achievementList.InitializeContainers();
+
+                // we fake a first frame in order to have the achievement items laid out properly
+                foreach (IUIObject uiObject in _uiObjects)
+                {
+                    uiObject.Update(new GameTime());
+                }
+
+                _achievementList.Update(new GameTime());
+
                 // Cleared only after InitializeContainers so the first real frame sees a laid-out
                 // list.
                 _isLoading = false;
-
-                // we fake a first frame in order to have the achievement items laid out properly
-                Update(new GameTime(), false, false);
             });
         }
 
