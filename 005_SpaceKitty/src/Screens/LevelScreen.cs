@@ -148,6 +148,7 @@ namespace SpaceKitty.Screens
       AdManager.Instance.HideBanner();
       // Unsubscribing here stops count changes from reaching a screen that has been unloaded.
       ProgressManager.Instance.ChangeSuperSkillCount -= UpdateCount;
+      ProgressManager.Instance.ChangeHeartCount -= UpdateHeartCount;
       PreloadContentManager.Instance.PreloadMenuContent();
       base.UnloadContent();
     }
