@@ -384,6 +384,7 @@ namespace SpaceKitty.Screens.Popup
 
 		public override void UnloadContent()
 		{
+			ProgressManager.Instance.ChangeCoinsCount -= UpdateCount;
 			base.UnloadContent();
 		}
 

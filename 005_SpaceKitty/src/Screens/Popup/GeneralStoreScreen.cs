@@ -200,6 +200,7 @@ namespace SpaceKitty.Screens.Popup
 
         public override void UnloadContent()
         {
+            ProgressManager.Instance.ChangeSuperSkillCount -= UpdateSuperSkillCount;
             base.UnloadContent();
         }
 
