@@ -308,9 +308,11 @@ namespace SpaceKitty.Screens
 		{
 			if (!Connectivity.IsConnected(GamePage.Instance))
 				return;
+			if (ProgressManager.Instance.Summary.IsFirstSocialTap)
+				return;
 
             // The flag is set before the coins are added, so a second timer that is already
-            // pending still swaps the buttons again and grants 35 more coins.
+            // pending returns above without granting coins again.
             ProgressManager.Instance.Summary.IsFirstSocialTap = true;
 
 			// Both buttons are rebuilt without the reward callback and added at the end of the
