@@ -95,9 +95,8 @@ namespace com.minerio.spacekitty
                 if (!string.IsNullOrEmpty(registrationId)) 
                 {
                     var gcmManager = GCMManager.Instance;
-                    // A new id is stored and sent only when none is held yet; a later id is
-                    // dropped while the old one remains.
-                    if (string.IsNullOrEmpty(gcmManager.RegistrationId))
+                    // A new id is stored and sent whenever it differs from the one held.
+                    if (registrationId != gcmManager.RegistrationId)
                     {
                         gcmManager.RegistrationId = registrationId;
                         await gcmManager.SendRegistrationId();
