@@ -154,7 +154,7 @@ namespace Com.Unity3d.Ads.Android.Cache {
 	}
 
 	/// <summary>
-	/// p0 is stored but nothing exposes it, so handlers receive no readable campaign.
+	/// p0 is stored and exposed through P0, so handlers can read the campaign.
 	/// </summary>
 	public class CampaignReadyEventArgs : global::System.EventArgs
 	{
@@ -163,6 +163,10 @@ namespace Com.Unity3d.Ads.Android.Cache {
 		public CampaignReadyEventArgs (global::Com.Unity3d.Ads.Android.Campaign.AldeRaCampaignHandler p0)
 		{
 			this.p0 = p0;
+		}
+
+		public global::Com.Unity3d.Ads.Android.Campaign.AldeRaCampaignHandler P0 {
+			get { return p0; }
 		}
 	}
 

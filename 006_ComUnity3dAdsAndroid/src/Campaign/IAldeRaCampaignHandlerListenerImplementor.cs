@@ -8,6 +8,10 @@ namespace Com.Unity3d.Ads.Android.Campaign {
 			this.p0 = p0;
 		}
 		global::Com.Unity3d.Ads.Android.Campaign.AldeRaCampaignHandler p0;
+
+		public global::Com.Unity3d.Ads.Android.Campaign.AldeRaCampaignHandler P0 {
+			get { return p0; }
+		}
 	}
 
 	[global::Android.Runtime.RegisterAttribute ("mono/com/unity3d/ads/android/campaign/IAldeRaCampaignHandlerListenerImplementor")]

@@ -93,6 +93,9 @@ namespace Com.Dalrelia.Playads.Api {
 		}
 
 		global::Com.Dalrelia.Playads.Api.PlayAdsType p0;
+		public global::Com.Dalrelia.Playads.Api.PlayAdsType P0 {
+			get { return p0; }
+		}
 	}
 
 	public class ClosedEventArgs : global::System.EventArgs
@@ -104,6 +107,9 @@ namespace Com.Dalrelia.Playads.Api {
 		}
 
 		global::Com.Dalrelia.Playads.Api.PlayAdsType p0;
+		public global::Com.Dalrelia.Playads.Api.PlayAdsType P0 {
+			get { return p0; }
+		}
 	}
 
 	public class ErrorEventArgs : global::System.EventArgs
@@ -115,6 +121,9 @@ namespace Com.Dalrelia.Playads.Api {
 		}
 
 		global::Java.Lang.Exception p0;
+		public global::Java.Lang.Exception P0 {
+			get { return p0; }
+		}
 	}
 
 	public class ShownEventArgs : global::System.EventArgs
@@ -126,6 +135,9 @@ namespace Com.Dalrelia.Playads.Api {
 		}
 
 		global::Com.Dalrelia.Playads.Api.PlayAdsType p0;
+		public global::Com.Dalrelia.Playads.Api.PlayAdsType P0 {
+			get { return p0; }
+		}
 	}
 
 	public class TappedEventArgs : global::System.EventArgs
@@ -137,6 +149,9 @@ namespace Com.Dalrelia.Playads.Api {
 		}
 
 		global::Com.Dalrelia.Playads.Api.PlayAdsPromo p0;
+		public global::Com.Dalrelia.Playads.Api.PlayAdsPromo P0 {
+			get { return p0; }
+		}
 	}
 
 	#endregion
