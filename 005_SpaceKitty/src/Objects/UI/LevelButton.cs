@@ -36,7 +36,7 @@ namespace SpaceKitty.Objects.UI
         private readonly UIImage _inactiveImage;
         public int Progress { get { return _progress; } }
         public static readonly Vector2 OriginalSize = new Vector2(110, 132);
-        public static readonly Vector2 OriginalSize2 = new Vector2(122, 134);
+        public static readonly Vector2 InactiveSize = new Vector2(122, 134);
         public const int RowSize = 5;
         public static int TopOffest = 120;
         public static int VerticalOffset = 20;
@@ -66,7 +66,7 @@ namespace SpaceKitty.Objects.UI
             // left to stay centred over the same slot.
             _inactiveImage = new UIImage(content.Load<Texture2D>(@"Sprites\Buttons\LevelButton\Inactive"))
             {
-                Size = OriginalSize2,
+                Size = InactiveSize,
                 Margin = new Offset(-6, 0, 0, 0),
             };
 
@@ -141,8 +141,8 @@ namespace SpaceKitty.Objects.UI
             // Effects start at the unpressed 110x132 size; they are rebuilt on every press and
             // release so the stretch works from the current size.
             if (_idleImage != null)
-            _idleEffect = new DeltaStretchingEffect(_idleImage, new Vector2(110, 132));
-            _activeEffect = new DeltaStretchingEffect(_activeImage, new Vector2(110, 132));
+            _idleEffect = new DeltaStretchingEffect(_idleImage, OriginalSize);
+            _activeEffect = new DeltaStretchingEffect(_activeImage, OriginalSize);
         }
 
         public override void OnOut()
@@ -197,8 +197,8 @@ namespace SpaceKitty.Objects.UI
                 _activeImage.Size = OriginalSize;
                 _activeImage.Margin = new Offset();
                 if (_idleImage != null)
-                    _idleEffect = new DeltaStretchingEffect(_idleImage, new Vector2(110, 132));
-                _activeEffect = new DeltaStretchingEffect(_activeImage, new Vector2(110, 132));
+                    _idleEffect = new DeltaStretchingEffect(_idleImage, OriginalSize);
+                _activeEffect = new DeltaStretchingEffect(_activeImage, OriginalSize);
                 _levelNumLabel.Scale = Vector2.One;
             }
         }
