@@ -315,7 +315,7 @@ namespace SpaceKitty.Objects.Tile
                                 if (_time >= AnimationDuration)
                                 {
                                     _isAlienMoveAnimation = false;
-                                    _lastAngle = (float) MathHelper.PiOver2;
+                                    _lastAngle = MathHelper.PiOver2;
                                 }
                             }
                             if (LevelScreen.CurrentLevel.Player.Angle < _lastAngle)
@@ -325,7 +325,7 @@ namespace SpaceKitty.Objects.Tile
                                 if (_time >= AnimationDuration)
                                 {
                                     _isAlienMoveAnimation = false;
-                                    _lastAngle = (float)-MathHelper.PiOver2;
+                                    _lastAngle = -MathHelper.PiOver2;
                                 }
                             }
                         }
@@ -383,7 +383,7 @@ namespace SpaceKitty.Objects.Tile
                             if (_time >= AnimationDuration)
                             {
                                 _isAlienMoveAnimation = false;
-                                _lastAngle = (float) -MathHelper.PiOver2;
+                                _lastAngle = -MathHelper.PiOver2;
                             }
                         }
                     }
@@ -405,7 +405,7 @@ namespace SpaceKitty.Objects.Tile
                                 if (_time >= AnimationDuration)
                                 {
                                     _isAlienMoveAnimation = false;
-                                    _lastAngle = (float) -MathHelper.PiOver2;
+                                    _lastAngle = -MathHelper.PiOver2;
                                 }
                             }
                             if (LevelScreen.CurrentLevel.Player.Angle < _lastAngle && LevelScreen.CurrentLevel.Player.Angle > 0)
@@ -415,7 +415,7 @@ namespace SpaceKitty.Objects.Tile
                                 if (_time >= AnimationDuration)
                                 {
                                     _isAlienMoveAnimation = false;
-                                    _lastAngle = (float) MathHelper.PiOver2;
+                                    _lastAngle = MathHelper.PiOver2;
                                 }
                             }
                         }
@@ -482,7 +482,7 @@ namespace SpaceKitty.Objects.Tile
                             if (_time >= AnimationDuration)
                             {
                                 _isAlienMoveAnimation = false;
-                                _lastAngle = (float) MathHelper.PiOver2;
+                                _lastAngle = MathHelper.PiOver2;
                             }
                         }
                     }

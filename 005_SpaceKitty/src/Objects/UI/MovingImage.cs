@@ -38,7 +38,7 @@ namespace SpaceKitty.Objects.UI
              float seconds = (float)gameTime.ElapsedGameTime.TotalSeconds;
             var X = Margin.Left - _speed.X * seconds;
             var Y = Margin.Top - _speed.Y * seconds;
-            Margin = new Offset((float)X, (float)Y);
+            Margin = new Offset(X, Y);
             // Tilt comes from the Y/X velocity ratio each frame.
             Angle = (float)Math.Asin(_speed.Y / _speed.X);
             base.Update(gameTime);
