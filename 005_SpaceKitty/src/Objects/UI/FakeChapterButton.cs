@@ -194,7 +194,7 @@ namespace SpaceKitty.Objects.UI
                     var star = new UIImage(content.Load<Texture2D>("Sprites/RateStar"))
                     {
                         Align = Alignment.Center,
-                        Size = new Vector2(32, 32),
+                        Size = StarOriginalSize,
                         Margin = new Offset(x, 100, 0, 0)
                     };
                     _stars.Add(star);

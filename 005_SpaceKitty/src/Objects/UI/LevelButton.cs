@@ -217,9 +217,8 @@ namespace SpaceKitty.Objects.UI
         {
             get
             {
-                var w = Camera.ViewPort.Width / Camera.ResolutionScale - OriginalSize.X * 5;
-                var result = w / (4 + 2 * OffsetCoefficient);
-                return result;
+                var w = Camera.ViewPort.Width / Camera.ResolutionScale - OriginalSize.X * RowSize;
+                return w / (4 + 2 * OffsetCoefficient);
             }
         }
 
