@@ -60,16 +60,16 @@ namespace SpaceKitty.Entity.TutorialScenario
         public void Activating(ContentManager content)
         {
             IsFinished = false;
-            Texture2D texWhite2 = new Texture2D(ScreenManager.CurrentInstance.GraphicsDevice, 16, 16, false, SurfaceFormat.Color);
-            Color[] color2 = new Color[256];
+            Texture2D blackTexture = new Texture2D(ScreenManager.CurrentInstance.GraphicsDevice, 16, 16, false, SurfaceFormat.Color);
+            Color[] data = new Color[256];
             for (int i = 0; i < 16 * 16; i++)
             {
-                color2[i] = Color.FromNonPremultiplied(0, 0, 0, 204);
+                data[i] = Color.FromNonPremultiplied(0, 0, 0, 204);
             }
-            texWhite2.SetData(color2);
+            blackTexture.SetData(data);
             _objects = new List<IUIObject>();
 
-            _background = new UIImage(texWhite2) { Size = new Vector2(2000, 1080), Align = Alignment.Center, Opacity = 1f };
+            _background = new UIImage(blackTexture) { Size = new Vector2(2000, 1080), Align = Alignment.Center, Opacity = 1f };
             if (Screens.LevelScreen.CurrentLevel.Player.Angle != 0f)
             {
                 _background.Opacity = 0;

@@ -60,18 +60,18 @@ namespace SpaceKitty.Screens.Popup
 		{
 			_isLoading = true;
 			base.LoadContent();
-			var whitePixel = new Texture2D(Engine.ScreenManager.ScreenManager.CurrentInstance.GraphicsDevice, 16, 16, false,SurfaceFormat.Color);
-			var whiteData = new Color[16 * 16];
+			var blackTexture = new Texture2D(Engine.ScreenManager.ScreenManager.CurrentInstance.GraphicsDevice, 16, 16, false,SurfaceFormat.Color);
+			var data = new Color[16 * 16];
 			for (var i = 0; i < 16 * 16; ++i)
 			{
-				whiteData[i] = Color.FromNonPremultiplied(0, 0, 0, 204);
+				data[i] = Color.FromNonPremultiplied(0, 0, 0, 204);
 			}
-			whitePixel.SetData(whiteData);
+			blackTexture.SetData(data);
 			_progressBar = Content.Load<Texture2D>("Sprites/ProgBar");
 
 			_uiObjects = new List<IUIObject>
 			{
-				new UIImage(whitePixel)
+				new UIImage(blackTexture)
 				{
 					Align = Alignment.Center,
 					Size = new Vector2(2000, 1080f),

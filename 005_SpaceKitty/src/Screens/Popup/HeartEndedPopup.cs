@@ -57,17 +57,17 @@ namespace SpaceKitty.Screens.Popup
 
             base.LoadContent();
 
-            var solidWhite = new Texture2D(ScreenManager.CurrentInstance.GraphicsDevice, 16, 16);
+            var blackTexture = new Texture2D(ScreenManager.CurrentInstance.GraphicsDevice, 16, 16);
 
-            Color[] whitet = new Color[256];
+            Color[] data = new Color[256];
             for (var i = 0; i < 256; i++)
-                whitet[i] = Color.FromNonPremultiplied(0, 0, 0, 204);//получили 80% шторку
+                data[i] = Color.FromNonPremultiplied(0, 0, 0, 204);//получили 80% шторку
 
-            solidWhite.SetData(whitet);
+            blackTexture.SetData(data);
 
             _uiObjects = new List<IUIObject>
                              {
-                                 new UIImage(solidWhite) { Align = Alignment.Center, Size = new Vector2(2000, 1080), Opacity = 1},
+                                 new UIImage(blackTexture) { Align = Alignment.Center, Size = new Vector2(2000, 1080), Opacity = 1},
                                  new UIImage(Content.Load<Texture2D>("Backgrounds/BlueBackground"+SpaceKitty.BackgroundResourceSuff))
                                  {
                                      Align = Alignment.Center,
