@@ -9,7 +9,7 @@ namespace SpaceKitty.Engine.Graphics
     /// </summary>
     public static class LineBatch
     {
-        private static Texture2D _emptyTexture;
+        private static Texture2D _whitePixel;
         private static bool _setData;
 
         /// <summary>
@@ -17,7 +17,7 @@ namespace SpaceKitty.Engine.Graphics
         /// </summary>
         public static void Init(GraphicsDevice device)
         {
-            _emptyTexture = new Texture2D(device, 1, 1);
+            _whitePixel = new Texture2D(device, 1, 1);
         }
 
         public static void DrawLine(SpriteBatch batch, Color color, Vector2 point1, Vector2 point2)
@@ -30,7 +30,7 @@ namespace SpaceKitty.Engine.Graphics
             // Pixel data is written on first draw instead of in Init, and only once.
             if (!_setData)
             {
-                _emptyTexture.SetData(new[] { Color.White });
+                _whitePixel.SetData(new[] { Color.White });
                 _setData = true;
             }
             var angle =
@@ -44,7 +44,7 @@ namespace SpaceKitty.Engine.Graphics
 
             // Only the start point is converted to screen space; length and angle stay in world
             // units.
-            batch.Draw(_emptyTexture, Camera.WorldToScreen(point1), null, color,
+            batch.Draw(_whitePixel, Camera.WorldToScreen(point1), null, color,
                                 angle, Vector2.Zero, new Vector2(length, 1f),
                                 SpriteEffects.None, layer);
         }
