@@ -200,12 +200,12 @@ namespace SpaceKitty.Objects.UI
 			if (IsVerticalDragScrollEnabled)
 			{
 				// The drag delta is cast to int before scaling, so sub-pixel movement is dropped.
-				float input1 = ((int)input.MouseDelta.Y / Camera.ResolutionScale);
-				if (Math.Abs(input1) > Single.Epsilon && input.CurrentMouseState.LeftButton == ButtonState.Pressed)
+				float dragDelta = ((int)input.MouseDelta.Y / Camera.ResolutionScale);
+				if (Math.Abs(dragDelta) > Single.Epsilon && input.CurrentMouseState.LeftButton == ButtonState.Pressed)
 				{
 					// Adds to the raw field and then reassigns through the setter so the clamp
 					// applies.
-					_scrollOffset += input1;
+					_scrollOffset += dragDelta;
 					ScrollOffset = _scrollOffset;
 				}
 			}
@@ -294,9 +294,9 @@ namespace SpaceKitty.Objects.UI
 		{
 			if (IsSmoothScroll && IsVerticalDragScrollEnabled == false)
 			{
-				// Despite the name this is seconds; later code multiplies back by 1000, so steps
-				// are ScrollFactor times interpolation per millisecond.
-				double msec = gameTime.ElapsedGameTime.TotalMilliseconds / 1000.0;
+				// Later code multiplies the seconds back by 1000, so steps are ScrollFactor times
+				// interpolation per millisecond.
+				double seconds = gameTime.ElapsedGameTime.TotalMilliseconds / 1000.0;
 
 				float interpolation;
 				float maxScrollLength = Orientation == Orientation.Vertical ? (Items.Count * (ItemHeight + ItemOffset)) - Size.Y + ContentOffset.Top : (Items.Count * (ItemWidth + ItemOffset)) - Size.X + ContentOffset.Left;
@@ -317,9 +317,9 @@ namespace SpaceKitty.Objects.UI
 				interpolation = IsInertionEnabled ? interpolation : 1;
 				if (Math.Abs(_scrollOffsetEnd - _scrollOffset) > Single.Epsilon)
 				{
-					if (Math.Abs(msec * 1000 * ScrollFactor * interpolation) < Math.Abs(_scrollOffsetEnd - _scrollOffset))
+					if (Math.Abs(seconds * 1000 * ScrollFactor * interpolation) < Math.Abs(_scrollOffsetEnd - _scrollOffset))
 					{
-						_scrollOffset += (float)(Math.Sign(_scrollOffsetEnd - _scrollOffset) * msec * 1000 * ScrollFactor * interpolation);
+						_scrollOffset += (float)(Math.Sign(_scrollOffsetEnd - _scrollOffset) * seconds * 1000 * ScrollFactor * interpolation);
 					}
 
 					// Within 40 units of the target the focused button is asked to play its settle
@@ -341,7 +341,7 @@ namespace SpaceKitty.Objects.UI
 				}
 				// Snaps exactly onto the target once the next step would overshoot it, except
 				// while a finger is dragging.
-				if (Math.Abs(_scrollOffsetEnd - _scrollOffset) < msec * 1000 * ScrollFactor * interpolation && _isDragging == false)
+				if (Math.Abs(_scrollOffsetEnd - _scrollOffset) < seconds * 1000 * ScrollFactor * interpolation && _isDragging == false)
 				{
 					_scrollOffset = _scrollOffsetEnd;
 				}
