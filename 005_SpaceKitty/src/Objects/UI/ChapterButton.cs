@@ -233,12 +233,12 @@ namespace SpaceKitty.Objects.UI
                 // while it squeezes. Example: size 515x585 gives difference (-35, 35) and ratio
                 // (0.936, 1.064), so layers move 17.5 right and 17.5 up.
                 Vector2 difference = Size - OriginalSize;
-                Vector2 sizeDifficult = Size/OriginalSize;
+                Vector2 scale = Size/OriginalSize;
 
-                _lock.Size = LockOriginalSize * sizeDifficult;
+                _lock.Size = LockOriginalSize * scale;
                 _lock.Margin = new Offset(-difference.X/2, -difference.Y/2, 0, 0);
 
-                _lockBg.Size = LockOriginalSizeBg * sizeDifficult;
+                _lockBg.Size = LockOriginalSizeBg * scale;
                 // The extra 6 on top matches the 6-unit shortfall of the edge.
                 _lockBg.Margin = new Offset(
                     -difference.X/2,
@@ -279,11 +279,11 @@ namespace SpaceKitty.Objects.UI
                     Margin.Bottom);
 
 
-                _cost.Scale = new Vector2(CostOriginalSize.X*sizeDifficult.X, CostOriginalSize.Y*sizeDifficult.Y);
+                _cost.Scale = new Vector2(CostOriginalSize.X*scale.X, CostOriginalSize.Y*scale.Y);
                 _cost.Margin = new Offset(
                     CostOriginalOffset.Left,
-                    CostOriginalOffset.Top*sizeDifficult.Y,
-                    CostOriginalOffset.Right*sizeDifficult.X,
+                    CostOriginalOffset.Top*scale.Y,
+                    CostOriginalOffset.Right*scale.X,
                     CostOriginalOffset.Bottom);
 
                 _statisticsLabel.Margin =
