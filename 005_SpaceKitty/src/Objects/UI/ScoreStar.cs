@@ -17,7 +17,7 @@ namespace SpaceKitty.Objects.UI
     {
         private readonly bool _on;
         private readonly int _index;
-        private readonly float _ping;
+        private readonly float _startDelay;
         private const float Speed = 0.5f;
         private readonly bool _isGameScreen;
         private bool _starSoundPlayed;
@@ -38,9 +38,9 @@ namespace SpaceKitty.Objects.UI
             _on = on;
             _index = index;
             _isGameScreen = isGameScreen;
-            // Delay in ping units scaled by Speed: index 2 lights at (2*0.46+0.5)*0.5=0.71 s after
+            // Delay scaled by Speed: index 2 lights at (2*0.46+0.5)*0.5=0.71 s after
             // creation; on the game screen all stars start at once.
-            _ping = _isGameScreen ? 0 : index * 0.46f + 0.5f;
+            _startDelay = _isGameScreen ? 0 : index * 0.46f + 0.5f;
             Opacity = 1;
             var onTexture = content.Load<Texture2D>("Sprites\\ScoreBoard\\StarOn" + SpaceKitty.ResourceSuff);
             var offTexture = isGameScreen ? content.Load<Texture2D>("Sprites\\ScoreBoard\\WhiteStar" + SpaceKitty.ResourceSuff) : content.Load<Texture2D>("Sprites\\ScoreBoard\\StarOff" + SpaceKitty.ResourceSuff);
@@ -81,39 +81,39 @@ namespace SpaceKitty.Objects.UI
             }
             float seconds = (float)gameTime.ElapsedGameTime.TotalSeconds;
             _time += seconds;
-            // Window-based timeline in ping units; each window is only entered once as _time
+            // Window-based timeline in units of Speed; each window is only entered once as _time
             // increases, but a long frame can skip a narrow one, e.g. the 0.05-wide particle
             // throw.
-            if (_time > _ping*Speed && _time <= ((_ping + 0.05f) * Speed))
+            if (_time > _startDelay*Speed && _time <= ((_startDelay + 0.05f) * Speed))
             {
                 PlayAnimation("On");
                 if (StarController != null)
                     StarController.ThrowParticlesFromPosition((LayoutLocation + (Size / 2)) * Camera.ResolutionScale, 15);
             }
-            if (_time > ((_ping + 0.05f) * Speed) && _time <= ((_ping + 0.45f) * Speed))
+            if (_time > ((_startDelay + 0.05f) * Speed) && _time <= ((_startDelay + 0.45f) * Speed))
             {
                 PlayAnimation("On");
             }
-            if (_time > ((_ping + 0.45) * Speed) && _time <= ((_ping + 0.5f) * Speed))
+            if (_time > ((_startDelay + 0.45) * Speed) && _time <= ((_startDelay + 0.5f) * Speed))
             {
                 PlayAnimation("On");
             }
-            if (_time > ((_ping + 0.5f) * Speed) && _time <= ((_ping + 0.6f) * Speed))
+            if (_time > ((_startDelay + 0.5f) * Speed) && _time <= ((_startDelay + 0.6f) * Speed))
             {
                 PlayAnimation("On");
             }
-            if (_time > ((_ping + 0.6f) * Speed) && _time <= ((_ping + 0.7f) * Speed))
+            if (_time > ((_startDelay + 0.6f) * Speed) && _time <= ((_startDelay + 0.7f) * Speed))
             {
                 PlayAnimation("On");
             }
             // Briefly shows "Off" again, but the branch below also plays "On" for any time past
             // 0.4, so the later call wins within this frame.
-            if (_time > ((_ping + 0.7f) * Speed) && _time <= ((_ping + 0.8f) * Speed))
+            if (_time > ((_startDelay + 0.7f) * Speed) && _time <= ((_startDelay + 0.8f) * Speed))
             {
                 PlayAnimation("Off");
             }
             // From 0.4 onward, one-off effects fire once each, guarded by their flags.
-            if (_time > ((_ping + 0.4f) * Speed))
+            if (_time > ((_startDelay + 0.4f) * Speed))
             {
                 if (!_collectAnimationPlayed && _isGameScreen)
                 {
@@ -136,7 +136,7 @@ namespace SpaceKitty.Objects.UI
                 PlayAnimation("On");
             }
             // Only marks the third star's win moment; no sound is played here.
-            if (_time > ((_ping + 1.5f) * Speed) && _index == 2 && _on && !_winSoundPlayed)
+            if (_time > ((_startDelay + 1.5f) * Speed) && _index == 2 && _on && !_winSoundPlayed)
             {
                 _winSoundPlayed = true;
             }
