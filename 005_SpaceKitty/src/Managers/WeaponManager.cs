@@ -215,7 +215,7 @@ namespace SpaceKitty.Managers
                     {
                         // 3 px overlap, so the collide animation sits slightly inside the tile it
                         // hit.
-                        var op = 3;
+                        var overlap = 3;
                         // When a non-breakable object is hit, the laser is snapped to that
                         // object's face along its main axis, and the laser stays enabled to play
                         // its collide animation. Breakable blocks and switches disable the laser
@@ -223,19 +223,19 @@ namespace SpaceKitty.Managers
                         if (_collisionTile is GameObject) {
                             if (!(_collisionTile is BreakableBlock) && !(_collisionTile is BreakableSwitch))
                             {
-                                var gameO = _collisionTile as GameObject;
+                                var hitObject = _collisionTile as GameObject;
                                 if (Math.Abs(laser.SavedVelocity.X) > Math.Abs(laser.SavedVelocity.Y))
                                 {
                                     if (laser.SavedVelocity.X > 0)
                                     {
                                         laser.WorldLocation = new Vector2(
-                                                                  _collisionVector.X - laser.WorldRectangle.Width + op,
+                                                                  _collisionVector.X - laser.WorldRectangle.Width + overlap,
                                                                   laser.WorldLocation.Y);
                                     }
                                     else
                                     {
                                         laser.WorldLocation = new Vector2(
-                                            _collisionVector.X + laser.WorldRectangle.Width - op + gameO.WorldRectangle.Width,
+                                            _collisionVector.X + laser.WorldRectangle.Width - overlap + hitObject.WorldRectangle.Width,
                                             laser.WorldLocation.Y);
                                     }
                                 }
@@ -245,13 +245,13 @@ namespace SpaceKitty.Managers
                                     {
                                         laser.WorldLocation = new Vector2(
                                                                   laser.WorldLocation.X,
-                                                                  _collisionVector.Y - laser.WorldRectangle.Width + op);
+                                                                  _collisionVector.Y - laser.WorldRectangle.Width + overlap);
                                     }
                                     else
                                     {
                                         laser.WorldLocation = new Vector2(
                                                                   laser.WorldLocation.X,
-                                                                  _collisionVector.Y + laser.WorldRectangle.Width - op + gameO.WorldRectangle.Width);
+                                                                  _collisionVector.Y + laser.WorldRectangle.Width - overlap + hitObject.WorldRectangle.Width);
                                     }
                                 }
                                 laser.Collided = true;
