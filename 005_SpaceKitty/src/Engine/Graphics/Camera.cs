@@ -218,21 +218,21 @@ namespace SpaceKitty.Engine.Graphics
 
 		public static Matrix TransformMatrix()
 		{
-			Matrix translationMatrix = Matrix.CreateTranslation(
+			Matrix centreToOrigin = Matrix.CreateTranslation(
 					-ViewPortWidth / 2f, -ViewPortHeight / 2f, 0f);
 			Matrix rotationMatrix = Matrix.CreateRotationZ(
 				MathHelper.ToRadians(_rotation));
 			Matrix scaleMatrix = Matrix.CreateScale(
 				_zoom * _resolutionScale, _zoom * _resolutionScale, 1);
-			Matrix translationMatrix2 = Matrix.CreateTranslation(
+			Matrix originToCentre = Matrix.CreateTranslation(
 				ViewPortWidth / 2f, ViewPortHeight / 2f, 0f);
 			Matrix floatingMatrix = Matrix.CreateTranslation(_floatOffset);
 
 			// Order matters: the viewport centre goes to the origin, is rotated and scaled there,
 			// and is moved back before the float offset and screen rotation. With zoom 2, the
 			// centre stays put and the corners move twice as far out.
-			Matrix matrix = translationMatrix * rotationMatrix * scaleMatrix *
-						translationMatrix2 * floatingMatrix *
+			Matrix matrix = centreToOrigin * rotationMatrix * scaleMatrix *
+						originToCentre * floatingMatrix *
 						ScreenRotation;
 
 			return matrix;
@@ -240,15 +240,15 @@ namespace SpaceKitty.Engine.Graphics
 
 		public static Matrix SpaceTransformMatrix()
 		{
-			Matrix translationMatrix = Matrix.CreateTranslation(
+			Matrix centreToOrigin = Matrix.CreateTranslation(
 					-ViewPortWidth / 2f, -ViewPortHeight / 2f, 0f);
 			Matrix scaleMatrix = Matrix.CreateScale(
 				_zoom * _resolutionScale * 0.3f, _zoom * _resolutionScale * 0.3f, 1);
-			Matrix translationMatrix2 = Matrix.CreateTranslation(
+			Matrix originToCentre = Matrix.CreateTranslation(
 				ViewPortWidth / 2f, ViewPortHeight / 2f, 0f);
 
-			Matrix matrix = translationMatrix * scaleMatrix *
-						translationMatrix2 * ScreenRotation;
+			Matrix matrix = centreToOrigin * scaleMatrix *
+						originToCentre * ScreenRotation;
 
 			return matrix;
 		}
