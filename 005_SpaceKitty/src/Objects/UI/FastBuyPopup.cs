@@ -62,15 +62,15 @@ namespace SpaceKitty.Objects.UI
             };
 		    Childrens.Add(title);
 
-            var star = new UIImage(content.Load<Texture2D>("Sprites/CoinsStore/Coins1"))
+            var coinIcon = new UIImage(content.Load<Texture2D>("Sprites/CoinsStore/Coins1"))
             {
                 Align = Alignment.Center,
                 Size = new Vector2(47, 47),
                 Margin = new Offset(-161, 10, 0, 0),
             };
-            Childrens.Add(star);
+            Childrens.Add(coinIcon);
 
-            var title1 = new UIText(content, "DeskNumberFont", needCoins.ToString())
+            var needCoinsText = new UIText(content, "DeskNumberFont", needCoins.ToString())
             {
                 Align = Alignment.Center,
                 Foreground = Color.White,
@@ -78,9 +78,9 @@ namespace SpaceKitty.Objects.UI
                 Margin = new Offset(-97, 31, 0, 0),
                 Scale = new Vector2(0.53f, 0.53f)
             };
-            Childrens.Add(title1);
+            Childrens.Add(needCoinsText);
 
-            var title2 = new UIText(content, "DeskNumberFont", priceNeedCoins)
+            var priceText = new UIText(content, "DeskNumberFont", priceNeedCoins)
             {
                 Align = Alignment.Center,
                 Foreground = Color.White,
@@ -88,15 +88,15 @@ namespace SpaceKitty.Objects.UI
                 Margin = new Offset(38, 31, 0, 0),
                 Scale = new Vector2(0.53f, 0.53f)
             };
-            Childrens.Add(title2);
+            Childrens.Add(priceText);
 
             var texture = content.Load<Texture2D>("Sprites/CoinsStore/BuyCoinButton");
 
-            ButtonOnClickOrTap onClickSkip;
+            ButtonOnClickOrTap onClickBuy;
             // The button adds exactly the count passed to the constructor, read from _needCount
             // when the tap happens.
-            onClickSkip = () => BuyCoins(_needCount);
-		    var purchaseButton = new SimpleButton(texture, onClickSkip)
+            onClickBuy = () => BuyCoins(_needCount);
+		    var purchaseButton = new SimpleButton(texture, onClickBuy)
 		    {
 		         Align = Alignment.Center,
                 Margin=new Offset(190,14,0,0),
