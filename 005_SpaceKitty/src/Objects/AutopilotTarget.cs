@@ -85,8 +85,7 @@ namespace SpaceKitty.Objects
             // The step starts one cell ahead of the player. The cell index is converted to its
             // centre pixel: ×64, plus the fixed 1000 px offset, plus half a cell. Cell (2,3)
             // becomes (1160,1224).
-            var s = TileMap.GetCellByPixel(_player.WorldCenter + Vector2.Transform(new Vector2(64 * Math.Sign(_direction.X), 0), Matrix.CreateRotationZ(_player.Angle))) * new Vector2(64, 64) + new Vector2(1000, 1000) + new Vector2(32, 32);
-            var point = s;
+            var point = TileMap.GetCellByPixel(_player.WorldCenter + Vector2.Transform(new Vector2(64 * Math.Sign(_direction.X), 0), Matrix.CreateRotationZ(_player.Angle))) * new Vector2(64, 64) + new Vector2(1000, 1000) + new Vector2(32, 32);
             var dist = Vector2.Distance(point, WorldCenter);
             // Keeps stepping while the distance to the target does not grow and is more than half
             // a cell. A blocking tile ends the path early, and the cells already added remain.
@@ -94,12 +93,12 @@ namespace SpaceKitty.Objects
             {
                 dist = Vector2.Distance(point, WorldCenter);
 
-                var wall = TileMap.GetCellByPixel(point);
-                var level = TileMap.GetTileAtPixel(point, 0);
-                if (level != null && !level.GetParameters().PlayerPassable)
+                var cell = TileMap.GetCellByPixel(point);
+                var tile = TileMap.GetTileAtPixel(point, 0);
+                if (tile != null && !tile.GetParameters().PlayerPassable)
                     return;
-                _pathCells.Add(new AutopilotPathCell(_pathCellTexture, (int)wall.X,
-                    (int)wall.Y,
+                _pathCells.Add(new AutopilotPathCell(_pathCellTexture, (int)cell.X,
+                    (int)cell.Y,
                     _player.Angle + (_direction.X > 0 ? 0 : (float)Math.PI)));
 
                  point = TileMap.GetCellByPixel(point + Vector2.Transform(new Vector2(64 * Math.Sign(_direction.X), 0), Matrix.CreateRotationZ(_player.Angle))) * new Vector2(64, 64) + new Vector2(1000, 1000) + new Vector2(32, 32);
