@@ -288,31 +288,31 @@ namespace SpaceKitty.Objects.UI
             Margin = new Offset(Margin.Left, Margin.Top - upScale.Y / 2, Margin.Right - upScale.X / 2, Margin.Bottom);
 
             //Сердца
-            var val = 14;
-            int l;
+            var topShift = 14;
+            int leftShift;
             switch (_heartCount.Text.Length)
             {
                 case 1:
-                    l = 34;
+                    leftShift = 34;
                     break;
                 case 2:
-                    l = 40;
+                    leftShift = 40;
                     break;
 
                 default:
-                    l = 0;
+                    leftShift = 0;
                     break;
             }
             if (ProgressManager.Instance.HeartCount == Int32.MaxValue)
             {
-                val = 8;
-                l = 38;
+                topShift = 8;
+                leftShift = 38;
             }
             _heartCount.Scale *= 1.2f;
             // Margins are saved before shifting because OnOut restores these saved values rather
             // than shifting back.
             _originalHeartCountMargin = _heartCount.Margin;
-            _heartCount.Margin = new Offset(_heartCount.Margin.Left - l, _heartCount.Margin.Top + val, _heartCount.Margin.Right, _heartCount.Margin.Bottom);
+            _heartCount.Margin = new Offset(_heartCount.Margin.Left - leftShift, _heartCount.Margin.Top + topShift, _heartCount.Margin.Right, _heartCount.Margin.Bottom);
 
 
             Vector2 uSize = _heart.Size * 1.2f - _heart.Size;
@@ -323,32 +323,32 @@ namespace SpaceKitty.Objects.UI
             _heart.CountOnOver();
 
             //Суперсила
-            val = 14;
+            topShift = 14;
             switch (_superskillCount.Text.Length)
             {
                 case 1:
-                    l = 34;
+                    leftShift = 34;
                     break;
                 case 2:
-                    l = 40;
+                    leftShift = 40;
                     break;
                 case 3:
-                    l = 46;
+                    leftShift = 46;
                     break;
 
                 default:
-                    l = 0;
+                    leftShift = 0;
                     break;
             }
             if (ProgressManager.Instance.SuperSkillCount == Int32.MaxValue)
             {
-                val = 8;
-                l = 38;
+                topShift = 8;
+                leftShift = 38;
             }
 
             _superskillCount.Scale *= 1.2f;
             _originalSuperskillCountMargin = _superskillCount.Margin;
-            _superskillCount.Margin = new Offset(_superskillCount.Margin.Left - l, _superskillCount.Margin.Top + val, _superskillCount.Margin.Right, _superskillCount.Margin.Bottom);
+            _superskillCount.Margin = new Offset(_superskillCount.Margin.Left - leftShift, _superskillCount.Margin.Top + topShift, _superskillCount.Margin.Right, _superskillCount.Margin.Bottom);
             uSize = _superskill.Size * 1.1f - _superskill.Size;
             _superskill.Size *= 1.1f;
             // This places the super skill icon from the heart's margin, not its own.
@@ -359,24 +359,24 @@ namespace SpaceKitty.Objects.UI
             switch (_coinsCount.Text.Length)
             {
                 case 1:
-                    l = 18;
+                    leftShift = 18;
                     break;
                 case 2:
-                    l = 24;
+                    leftShift = 24;
                     break;
                 case 3:
-                    l = 30;
+                    leftShift = 30;
                     break;
                 case 4:
-                    l = 36;
+                    leftShift = 36;
                     break;
                 default:
-                    l = 0;
+                    leftShift = 0;
                     break;
             }
             _coinsCount.Scale *= 1.2f;
             _originalCoinsCountMargin = _coinsCount.Margin;
-            _coinsCount.Margin = new Offset(_coinsCount.Margin.Left - l, _coinsCount.Margin.Top + 14, _coinsCount.Margin.Right, _coinsCount.Margin.Bottom);
+            _coinsCount.Margin = new Offset(_coinsCount.Margin.Left - leftShift, _coinsCount.Margin.Top + 14, _coinsCount.Margin.Right, _coinsCount.Margin.Bottom);
 
             // The coin offset uses the heart's size change, giving a 6.4 px shift with the default
             // 64 px heart.
