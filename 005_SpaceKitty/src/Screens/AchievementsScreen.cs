@@ -63,7 +63,7 @@ namespace SpaceKitty.Screens
 
             // Narrow screens use a 630-wide list instead of 786; 630 / 786 is about 0.8015, the
             // factor also applied to item height.
-            float screenScaleFrixForList = Camera.IsNotWideScreen ? 0.8015267f : 1f;
+            float listWidthScale = Camera.IsNotWideScreen ? 0.8015267f : 1f;
 
             _achievementList = new UIListBox
             {
@@ -78,7 +78,7 @@ namespace SpaceKitty.Screens
             };
 
             // Keeps item proportions the same when the list is narrowed.
-            _achievementList.ItemHeight = (int)(_achievementList.ItemHeight * screenScaleFrixForList);
+            _achievementList.ItemHeight = (int)(_achievementList.ItemHeight * listWidthScale);
 
             var titleButton = new UIText(Content, "AchievementsScreenTitleFont" + SpaceKitty.FontSuff, LocalizationManager.Instance["AchievementsTitle"])
             {
@@ -135,13 +135,13 @@ namespace SpaceKitty.Screens
 
                 // Previous rasterizer state and scissor are saved and restored so clipping applies
                 // to the list only, not to the title and back button drawn after.
-                RasterizerState temp = ScreenManager.SpriteBatch.GraphicsDevice.RasterizerState;
-                Rectangle tempScissor = ScreenManager.SpriteBatch.GraphicsDevice.ScissorRectangle;
+                RasterizerState previousRasterizerState = ScreenManager.SpriteBatch.GraphicsDevice.RasterizerState;
+                Rectangle previousScissor = ScreenManager.SpriteBatch.GraphicsDevice.ScissorRectangle;
                 ScreenManager.SpriteBatch.GraphicsDevice.RasterizerState = _rasterizerState;
                 ScreenManager.SpriteBatch.GraphicsDevice.ScissorRectangle = _achievementsRect;
                 _achievementList.Draw(ScreenManager.SpriteBatch);
-                ScreenManager.SpriteBatch.GraphicsDevice.RasterizerState = temp;
-                ScreenManager.SpriteBatch.GraphicsDevice.ScissorRectangle = tempScissor;
+                ScreenManager.SpriteBatch.GraphicsDevice.RasterizerState = previousRasterizerState;
+                ScreenManager.SpriteBatch.GraphicsDevice.ScissorRectangle = previousScissor;
 
                 foreach (IUIObject uiObject in _uiObjects)
                 {
