@@ -142,7 +142,6 @@ namespace SpaceKitty.Screens.Popup
             _uiObjects.Add(_countSuperSkill);
             _uiObjects.Add(_countCoins);
 
-            int notshift = 0;
 
             _firstString = new UIText(Content, "SettingsScreenFont"+SpaceKitty.FontSuff, LocalizationManager.Instance["LostLifeLine1"])
             {
@@ -150,7 +149,7 @@ namespace SpaceKitty.Screens.Popup
                 TextAlign = Alignment.Center,
                 Foreground = Color.White,
                 Size = new Vector2(600, 150),
-                Margin = new Offset(notshift, -155, 0, 0),
+                Margin = new Offset(0, -155, 0, 0),
             };
             _uiObjects.Add(_firstString);
             _secondString = new UIText(Content, "SettingsScreenFont"+SpaceKitty.FontSuff, LocalizationManager.Instance["LostLifeLine2"])
@@ -159,7 +158,7 @@ namespace SpaceKitty.Screens.Popup
                 TextAlign = Alignment.Center,
                 Foreground = Color.White,
                 Size = new Vector2(600, 150),
-                Margin = new Offset(notshift-80, -100, 0, 0),
+                Margin = new Offset(-80, -100, 0, 0),
             };
             _uiObjects.Add(_secondString);
             _waitText = new UIText(Content, "SettingsScreenFont"+SpaceKitty.FontSuff, ProgressManager.Instance.RemaingNextRestoreHeartString)
@@ -168,7 +167,7 @@ namespace SpaceKitty.Screens.Popup
                 TextAlign = Alignment.Center,
                 Foreground = Color.White,
                 Size = new Vector2(600, 150),
-                Margin = new Offset(notshift, -100, 0, 0),
+                Margin = new Offset(0, -100, 0, 0),
             };
             _uiObjects.Add(_waitText);
             _thirdString = new UIText(Content, "SettingsScreenFont"+SpaceKitty.FontSuff, LocalizationManager.Instance["LostLifeLine3"])
@@ -177,7 +176,7 @@ namespace SpaceKitty.Screens.Popup
                 TextAlign = Alignment.Center,
                 Foreground = Color.White,
                 Size = new Vector2(600, 150),
-                Margin = new Offset(notshift, -45, 0, 0),
+                Margin = new Offset(0, -45, 0, 0),
             };
             _uiObjects.Add(_thirdString);
 
