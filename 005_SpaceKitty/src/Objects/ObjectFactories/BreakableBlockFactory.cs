@@ -29,9 +29,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("cellY");
 					var cellY = int.Parse(reader.Value);
 
-					var item = new BreakableBlock(content, cellX, cellY);
-					
-					return item;
+					return new BreakableBlock(content, cellX, cellY);
 				}
 				return null;
 			}

@@ -35,9 +35,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					// 90 becomes about 1.5708.
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var breakbleSwitch = new BreakableSwitch(content, cellX, cellY, rotation);
-
-					return breakbleSwitch;
+					return new BreakableSwitch(content, cellX, cellY, rotation);
 				}
 				return null;
 			}

@@ -29,9 +29,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("cellY");
 					var cellY = int.Parse(reader.Value);
 
-					var bulletDestructor = new BulletSkip(content, cellX, cellY);
-
-					return bulletDestructor;
+					return new BulletSkip(content, cellX, cellY);
 				}
 				return null;
 			}

@@ -36,9 +36,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("spring");
 					var isSpring = bool.Parse(reader.Value);
 
-					var breakbleSwitch = new Button(content, cellX, cellY, rotation, isSpring);
-
-					return breakbleSwitch;
+					return new Button(content, cellX, cellY, rotation, isSpring);
 				}
 				return null;
 			}

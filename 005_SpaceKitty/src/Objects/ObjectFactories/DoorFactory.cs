@@ -33,9 +33,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					// Degrees to radians; for example, 180 becomes π.
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var door = new Door(content, cellX, cellY, rotation);
-
-					return door;
+					return new Door(content, cellX, cellY, rotation);
 				}
 				return null;
 			}

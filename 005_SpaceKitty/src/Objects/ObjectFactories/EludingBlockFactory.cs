@@ -24,9 +24,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("cellY");
 					var cellY = int.Parse(reader.Value);
 
-					var block = new EludingBlock(content, cellX, cellY);
-
-					return block;
+					return new EludingBlock(content, cellX, cellY);
 				}
 				return null;
 			}

@@ -33,9 +33,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("rotate");
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var gBlock = new GBlock(content, cellX, cellY, rotation);
-
-					return gBlock;
+					return new GBlock(content, cellX, cellY, rotation);
 				}
 				return null;
 			}

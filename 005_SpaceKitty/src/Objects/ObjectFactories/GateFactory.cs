@@ -33,9 +33,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("rotate");
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var gate = new Gate(content, cellX, cellY, rotation);
-
-					return gate;
+					return new Gate(content, cellX, cellY, rotation);
 				}
 				return null;
 			}

@@ -32,9 +32,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("rotate");
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var jet = new Jet(content, cellX, cellY, rotation);
-
-					return jet;
+					return new Jet(content, cellX, cellY, rotation);
 				}
 				return null;
 			}

@@ -33,9 +33,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("rotate");
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var key = new Key(content, cellX, cellY, rotation);
-
-					return key;
+					return new Key(content, cellX, cellY, rotation);
 				}
 				return null;
 			}

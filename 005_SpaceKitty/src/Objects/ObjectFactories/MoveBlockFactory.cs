@@ -33,9 +33,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("move_angle");
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var moveBlock = new MoveBlock(content, cellX, cellY, rotation);
-
-					return moveBlock;
+					return new MoveBlock(content, cellX, cellY, rotation);
 				}
 				return null;
 			}

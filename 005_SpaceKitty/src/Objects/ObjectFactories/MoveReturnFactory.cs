@@ -33,9 +33,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("rotate");
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var moveBlock = new MoveReturn(content, cellX, cellY, rotation);
-
-					return moveBlock;
+					return new MoveReturn(content, cellX, cellY, rotation);
 				}
 				return null;
 			}

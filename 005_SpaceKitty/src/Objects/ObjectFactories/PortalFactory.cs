@@ -35,9 +35,7 @@ namespace SpaceKitty.Objects.ObjectFactories
                     // value, so no exception is thrown.
                     Enum.TryParse(reader.Value, out type);
 
-					var portal = new Portal(content, cellX, cellY, type);
-
-					return portal;
+					return new Portal(content, cellX, cellY, type);
 				}
 				return null;
 			}

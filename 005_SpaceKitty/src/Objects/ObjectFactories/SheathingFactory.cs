@@ -40,9 +40,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("type");
 					var type = int.Parse(reader.Value);
 
-					var sheating = new Sheathing(content, x, y, rotation, type) {Scale = scale};
-
-					return sheating;
+					return new Sheathing(content, x, y, rotation, type) {Scale = scale};
 				}
 				return null;
 			}

@@ -28,9 +28,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					var cellX = int.Parse(reader.Value);
 					reader.MoveToAttribute("cellY");
 					var cellY = int.Parse(reader.Value);
-					var spike = new Spike(content, cellX, cellY);
-
-					return spike;
+					return new Spike(content, cellX, cellY);
 				}
 				return null;
 			}

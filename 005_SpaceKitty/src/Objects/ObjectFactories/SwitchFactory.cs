@@ -33,9 +33,7 @@ namespace SpaceKitty.Objects.ObjectFactories
 					reader.MoveToAttribute("rotate");
 					var rotation = MathHelper.ToRadians(int.Parse(reader.Value));
 
-					var switchSpace = new Switch(content, cellX, cellY, rotation);
-
-					return switchSpace;
+					return new Switch(content, cellX, cellY, rotation);
 				}
 				return null;
 			}
