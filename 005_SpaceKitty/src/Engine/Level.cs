@@ -38,8 +38,7 @@ namespace SpaceKitty.Engine
                 // Takes the last backslash-separated segment of Path and drops ".xml", so
                 // "levels\\ch1\\05.xml" gives "05".
                 string path = Path.Split('\\').Last();
-                string replaceXml = path.Replace(".xml", string.Empty);
-                return replaceXml;
+                return path.Replace(".xml", string.Empty);
             }
         }
 

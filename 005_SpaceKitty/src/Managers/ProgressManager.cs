@@ -365,8 +365,7 @@ namespace SpaceKitty.Managers
                 {
 
                     Summary.HeartCount = heart - 1;
-                    TimeSpan temp = (DateTime.Now - Summary.LastChangeHeart);
-                    int second = (int)temp.TotalSeconds;
+                    int second = (int)(DateTime.Now - Summary.LastChangeHeart).TotalSeconds;
                     while (second >= HeartRestoreSecond)
                     {
                         second -= HeartRestoreSecond;
@@ -692,8 +691,7 @@ namespace SpaceKitty.Managers
         {
             get
             {
-                var aliens = Summary.LevelsProgress.Sum(levelProgress => levelProgress.AlienCount);
-                return aliens;
+                return Summary.LevelsProgress.Sum(levelProgress => levelProgress.AlienCount);
             }
         }
 

@@ -33,8 +33,7 @@ namespace SpaceKitty.Entity.Progress
 			get
 			{
 				string filename = LevelPath.Split('\\').Last();
-				string number = filename.Replace(".xml", string.Empty);
-				return number;
+				return filename.Replace(".xml", string.Empty);
 			}
 		}
 		[XmlIgnore]
