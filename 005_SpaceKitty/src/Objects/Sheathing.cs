@@ -48,8 +48,7 @@ namespace SpaceKitty.Objects
             LayerIndex = 0;
             EditorLayerIndex = 2;
             // Only the texture for the starting type is loaded here; ChangeType loads the others.
-            var texture = content.Load<Texture2D>(@"Sprites\LevelObjects\Sheathing\Type" + type + SpaceKitty.BackgroundResourceSuff);
-            Animations.Add("Type" + type, new AnimationStrip(texture, texture.Width, texture.Height, "Type" + type));
+            EnsureAnimation(type);
             PlayAnimation("Type" + Type);
             FrameHeight = (int)(Animations[CurrentAnimation].FrameHeight * GetQualityScale(type) * _scale);
             FrameWidth = (int)(Animations[CurrentAnimation].FrameWidth * GetQualityScale(type) * _scale);
