@@ -48,6 +48,29 @@ namespace SpaceKitty.JobTests
         }
 
         [Fact]
+        public void AStartChecksTheSaveItReads()
+        {
+            RunningGame.AtStartMenu();
+            var kept = RunningGame.OnGame(() => ProgressManagerHelper.SerializeSummaryProgress(ProgressManager.Instance.Summary));
+            try
+            {
+                // A save from the old free levels starts over.
+                var old = new SummaryProgress { CountChangedGravitation = 5 };
+                old.LevelsProgress.Add(new LevelProgress(@"Levels\Free\1.xml"));
+                RunningGame.OnGame(() => ProgressManager.Instance.SaveSummaryProgressAsync(old));
+                Assert.Empty(RunningGame.OnGame(() => ProgressManager.Instance.GetSummaryProgressAsync().Result).LevelsProgress);
+                // One where the world never turned shows the store tutorials again.
+                RunningGame.OnGame(() => ProgressManager.Instance.SaveSummaryProgressAsync(new SummaryProgress { HeartTutorialCount = 2, SkillTutorialCount = 2 }));
+                var read = RunningGame.OnGame(() => ProgressManager.Instance.GetSummaryProgressAsync().Result);
+                Assert.Equal(0, read.HeartTutorialCount + read.SkillTutorialCount);
+            }
+            finally
+            {
+                RunningGame.OnGame(() => ProgressManager.Instance.SaveSummaryProgressAsync(ProgressManagerHelper.DeserializeSummaryProgress(kept)));
+            }
+        }
+
+        [Fact]
         public void TheSoundSwitchesComeBackAsTheLastRunLeftThem()
         {
             try

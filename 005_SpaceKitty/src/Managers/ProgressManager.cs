@@ -543,14 +543,14 @@ namespace SpaceKitty.Managers
             {
 
             }
-            if (Summary.LevelsProgress.Any(p => p.LevelPath.Contains("Free")))
+            if (data.LevelsProgress.Any(p => p.LevelPath.Contains("Free")))
             {
-                Summary = new SummaryProgress();
+                data = new SummaryProgress();
             }
-            if (Summary.CountChangedGravitation == 0)
+            if (data.CountChangedGravitation == 0)
             {
-                Summary.HeartTutorialCount = 0;
-                Summary.SkillTutorialCount = 0;
+                data.HeartTutorialCount = 0;
+                data.SkillTutorialCount = 0;
             }
             Summary = data;
             // A save with CountChangedGravitation at zero is treated as new and gets the starting
@@ -579,7 +579,9 @@ namespace SpaceKitty.Managers
             Summary = progress;
             // ToBinary keeps the DateTime kind along with the ticks.
             Summary.LastChangeHeartSeconds = (Summary.LastChangeHeart).ToBinary();
-            // Private mode overwrites the whole file on every save.
+            // Private mode overwrites the whole file on every save. One save writes at a time:
+            // the background saves and the game thread's own would otherwise interleave in it.
+            lock (this)
             using (Stream fileStream = Application.Context.OpenFileOutput(EventListPath, FileCreationMode.Private))
             {
                 var serializer = new XmlSerializer(typeof(SummaryProgress), new[] { typeof(SummaryProgress) });
@@ -637,7 +639,7 @@ namespace SpaceKitty.Managers
 
             lock (this)
             {
-                // The lock only covers scheduling, and the write itself runs on the thread pool.
+                // The write itself runs on the thread pool, under the same lock.
                 Task.Factory.StartNew(() => SaveSummaryProgressAsync(progress));
             }
         }
