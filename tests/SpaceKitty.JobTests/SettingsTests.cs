@@ -39,6 +39,9 @@ namespace SpaceKitty.JobTests
                 RunningGame.OnGame(() => names.Single(b => b.TextControl.Text == "한국의").OnClickOrTap());
                 Assert.Equal("ko", RunningGame.OnGame(() => SettingsManager.CurrentLanguage));
                 Assert.Equal(".ko", RunningGame.OnGame(() => global::SpaceKitty.SpaceKitty.FontSuff));
+                // A device set to Japanese names it "ja".
+                RunningGame.OnGame(() => SettingsManager.CurrentLanguage = "ja");
+                Assert.Equal(".jp", RunningGame.OnGame(() => global::SpaceKitty.SpaceKitty.FontSuff));
                 RunningGame.OnGame(() => names.Single(b => b.TextControl.Text == "English").OnClickOrTap());
                 Assert.Equal("en", stored.GetString("CurrentLanguage", null));
                 Assert.Equal("", RunningGame.OnGame(() => global::SpaceKitty.SpaceKitty.FontSuff));

@@ -173,6 +173,8 @@ namespace SpaceKitty.Managers
                 case "ko":
                     SpaceKitty.FontSuff = ".ko";
                     break;
+                // The device culture names Japanese "ja"; the language list names it "jp".
+                case "ja":
                 case "jp":
                     SpaceKitty.FontSuff = ".jp";
                     break;
