@@ -1,10 +1,12 @@
 using System;
 using System.Linq;
 using Microsoft.Xna.Framework;
+using SpaceKitty.Engine.Graphics;
 using SpaceKitty.Engine.ScreenManager;
 using SpaceKitty.Managers;
 using SpaceKitty.Objects.Tile;
 using SpaceKitty.Objects.UI;
+using SpaceKitty.Objects.Weapon;
 using SpaceKitty.Screens;
 using SpaceKitty.Screens.Popup;
 using Xunit;
@@ -37,6 +39,22 @@ namespace SpaceKitty.JobTests
             Assert.Equal(coins + 4, RunningGame.OnGame(() => ProgressManager.Instance.CoinsCount));
             var next = RunningGame.OnGame(() => LevelManager.LevelStruct[0].Levels[5].Path);
             Assert.Contains(RunningGame.OnGame(() => ProgressManager.Instance.Summary.LevelsProgress.ToList()), entry => entry.LevelPath == next);
+        }
+
+        [Fact]
+        public void AGravityBlockTurnsTheWorldForTheCatThatReachesItJustAfterAShotCrossedIt()
+        {
+            LevelPlay.Start(1, 5);
+            Assert.True(RunningGame.OnGame(() =>
+            {
+                var block = LevelScreen.CurrentLevel.Objects.OfType<GBlock>().First();
+                var player = LevelScreen.CurrentLevel.Player;
+                // What the weapons and the cat's update call, a shot first.
+                block.ShotInPixel(new Laser(block.WorldCenter, 0, player, WeaponManager.ShotTexture), block.WorldCenter);
+                player.WorldLocation = block.WorldLocation;
+                block.PlayerActive();
+                return Camera.IsSmoothRotation;
+            }));
         }
 
         [Fact]

@@ -35,6 +35,8 @@ namespace SpaceKitty.Objects.Tile
             }
             set { _waitOutObject = value ? DateTime.Now.AddMilliseconds(100) : DateTime.Now; }
         }
+        // The shots' own window, so a shot crossing the block does not hold it shut for the hero.
+        private DateTime _waitOutShot;
         //список пуль прошедших через блок
         public List<Bullet> BulletBlackList;
         private Texture2D _texture;
@@ -104,8 +106,11 @@ namespace SpaceKitty.Objects.Tile
                     return false;
                 }
             }
-            // While IsOut is true, shots are ignored. The read also renews that window.
-            if (IsOut)
+            // While the hero holds the block, or a shot has just crossed it, shots are ignored.
+            // Each shot's read renews only the shots' window.
+            var isOut = _waitOutObject > DateTime.Now || _waitOutShot > DateTime.Now;
+            _waitOutShot = DateTime.Now.AddMilliseconds(100);
+            if (isOut)
                 return false;
             //если пуля уже проходила блок - удаляем ее
             if (BulletBlackList.Contains(bullet))
