@@ -368,12 +368,13 @@ namespace SpaceKitty.Engine.Graphics
 		{
 			lock (_locker)
 			{
+				// Smooth move goes off first, or the setter below would move only the target.
+				IsSmoothMove = false;
 				// This is clamped against the old WorldRectangle before it is replaced.
 				Position = new Vector2(0, 0);
 				EndPosition = new Vector2(0f, 0f);
 				EndRotation = 0;
 				IsSmoothRotation = false;
-				IsSmoothMove = false;
 				Rotation = 0;
 				Zoom = 1;
 				MaxZoom = 5;
